@@ -3,9 +3,7 @@ using System.Data;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using CLDCamera;
 using System.IO;
-using EDSDKLib;
 using System.Drawing.Imaging;
 using System.Drawing.Printing;
 using System.Threading;
@@ -469,12 +467,12 @@ namespace DralaDex
                 MessageBox.Show("当前没有图像，请使用【联机取景】或【打开】功能导入图像后再试", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
-            if (Allatro_url.Trim() == String.Empty || Allatro_user.Trim() == String.Empty || Allatro_pw.Trim() == String.Empty)
+            if (Xueuu_url.Trim() == String.Empty || Xueuu_user.Trim() == String.Empty || Xueuu_pw.Trim() == String.Empty)
             {
-                Frm_Allatro frm_xu = new Frm_Allatro(this);
+                Frm_Xueuu frm_xu = new Frm_Xueuu(this);
                 frm_xu.ShowDialog();
             }
-            if (Allatro_url.Trim() != String.Empty && Allatro_user.Trim() != String.Empty && Allatro_pw.Trim() != String.Empty)
+            if (Xueuu_url.Trim() != String.Empty && Xueuu_user.Trim() != String.Empty && Xueuu_pw.Trim() != String.Empty)
             {
                 if (_DataUpType <= 0)
                 {
@@ -551,9 +549,9 @@ namespace DralaDex
                         algorithm_sn = algorithm_sn.Substring(0, 16);
                     }
                     //用户名
-                    string user_value = cp.Encryption(Allatro_user, algorithm_sn, "0, 0, 0, 0, 0, 0, 0, 0");
+                    string user_value = cp.Encryption(Xueuu_user, algorithm_sn, "0, 0, 0, 0, 0, 0, 0, 0");
                     //密码
-                    string pw_value = cp.Encryption(Allatro_pw, algorithm_sn, "0, 0, 0, 0, 0, 0, 0, 0");
+                    string pw_value = cp.Encryption(Xueuu_pw, algorithm_sn, "0, 0, 0, 0, 0, 0, 0, 0");
                     //上传类型
                     string t_value = cp.Encryption(_DataUpType.ToString(), algorithm_sn, "0, 0, 0, 0, 0, 0, 0, 0");
                     //人员编号
@@ -561,7 +559,7 @@ namespace DralaDex
                     ProgressBar pb = null;
                     if (log == null)
                         pb = loadpic;
-                    string r = Upload_Request(Allatro_url + "pcp/up_photo.aspx?tnn=" + System.Web.HttpUtility.UrlEncode(CStaticObject.SN) + "&tnu=" + HttpUtility.UrlEncode(user_value) + "&tnp=" + HttpUtility.UrlEncode(pw_value) + "&tnt=" + HttpUtility.UrlEncode(t_value) + "&tnc=" + HttpUtility.UrlEncode(code_value), algorithm_sn, OldFilePath, tb_code.Text.Trim(), pb);
+                    string r = Upload_Request(Xueuu_url + "pcp/up_photo.aspx?tnn=" + System.Web.HttpUtility.UrlEncode(CStaticObject.SN) + "&tnu=" + HttpUtility.UrlEncode(user_value) + "&tnp=" + HttpUtility.UrlEncode(pw_value) + "&tnt=" + HttpUtility.UrlEncode(t_value) + "&tnc=" + HttpUtility.UrlEncode(code_value), algorithm_sn, OldFilePath, tb_code.Text.Trim(), pb);
                     string Ret = string.Empty;
                     switch (r)
                     {
@@ -622,7 +620,7 @@ namespace DralaDex
         private void EnableUpload(bool enable, bool isAll)
         {
             loadpic.Value = 0;
-            upload_allatro.Value = 0;
+            upload_xueuu.Value = 0;
             lb_upfile.Text = "正在准备上传";
             buc_button1.Visible = enable;
             buc_button2.Visible = enable;
@@ -641,7 +639,7 @@ namespace DralaDex
             if (isAll)
             {
                 loadpic.Visible = enable;
-                upload_allatro.Visible = !enable;
+                upload_xueuu.Visible = !enable;
             }
         }
 
@@ -760,12 +758,12 @@ namespace DralaDex
         {
             if (dataGridView1.DataSource != null)
             {
-                if (Allatro_url.Trim() == String.Empty || Allatro_user.Trim() == String.Empty || Allatro_pw.Trim() == String.Empty)
+                if (Xueuu_url.Trim() == String.Empty || Xueuu_user.Trim() == String.Empty || Xueuu_pw.Trim() == String.Empty)
                 {
-                    Frm_Allatro frm_xu = new Frm_Allatro(this);
+                    Frm_Xueuu frm_xu = new Frm_Xueuu(this);
                     frm_xu.ShowDialog();
                 }
-                if (Allatro_url.Trim() != String.Empty && Allatro_user.Trim() != String.Empty && Allatro_pw.Trim() != String.Empty)
+                if (Xueuu_url.Trim() != String.Empty && Xueuu_user.Trim() != String.Empty && Xueuu_pw.Trim() != String.Empty)
                 {
                     if (_DataUpType <= 0)
                     {
@@ -809,7 +807,7 @@ namespace DralaDex
                                         dataGridView1.Rows[i].Selected = true;
                                         dataGridView1.CurrentCell = dataGridView1.Rows[i].Cells[1];
                                         System.Windows.Forms.Application.DoEvents();
-                                        upload_allatro.Value = (int)((double)(i + 1 - RowIndex) / (double)(dataGridView1.Rows.Count - RowIndex) * 100);
+                                        upload_xueuu.Value = (int)((double)(i + 1 - RowIndex) / (double)(dataGridView1.Rows.Count - RowIndex) * 100);
                                         lb_upfile.Text = "正在上传(" + (i + 1 - RowIndex) + "/" + ((double)dataGridView1.Rows.Count - (double)RowIndex) + ")";
                                         if (tb_name.Text != string.Empty && tb_code.Text.Trim() != string.Empty && IsUpfile)
                                         {

@@ -453,7 +453,7 @@ namespace DralaDex
                         {
                             CIndexOperation theIndex = new CIndexOperation(CStaticObject.IndexHashtable, string.Empty);
                             EnableUpload(false, false);
-                            if (UploadToXueuu(tb_name.Text.Trim(), tb_code.Text.Trim(), true, theIndex, null))
+                            if (UploadToAllatro(tb_name.Text.Trim(), tb_code.Text.Trim(), true, theIndex, null))
                             {
                                 if (dataGridView1.DataSource != null && dataGridView1.Rows.Count > 0)
                                 {
@@ -497,7 +497,7 @@ namespace DralaDex
 
         private void 批量上传图像到校园网ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            AllUploadToXueuu();
+            AllUploadToAllatro();
         }
 
         private void 批量上传日志ToolStripMenuItem2_Click(object sender, EventArgs e)

@@ -1,15 +1,9 @@
-using AForge.Controls;
 using AForge.Video;
 using AForge.Video.DirectShow;
-using ImgDecoder;
-using IniParser;
-using IniParser.Model;
 using Microsoft.Win32;
 using DralaDex.Properties;
 using DralaDex.frm;
-using DralaDex.dbbase;
 using DralaDex.frm.print;
-using SnapshotTimeLapse;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
@@ -18,11 +12,9 @@ using System.Management;
 using System.Media;
 using System.Net.Mail;
 using System.Windows.Forms;
-using NT1000;
 using ZXing;
 using ZXing.Common;
 using System.Drawing.Printing;
-using MIDALORCommon;
 using System.Xml.Serialization;
 namespace DralaDex
 {

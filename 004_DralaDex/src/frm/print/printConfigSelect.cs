@@ -1,4 +1,3 @@
-using DralaDex.dbbase;
 using DralaDex.Properties;
 using DralaDex.selfCtrl;
 using System;

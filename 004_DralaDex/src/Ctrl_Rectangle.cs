@@ -1,0 +1,8 @@
+// SKELETON
+using System.Windows.Forms;
+namespace DralaDex
+{
+    public class Ctrl_Rectangle : Control
+    {
+    }
+}

@@ -1,0 +1,10 @@
+// SKELETON
+namespace DralaDex
+{
+    partial class Form1
+    {
+        private void InitializeComponent()
+        {
+        }
+    }
+}
