@@ -92,6 +92,42 @@ namespace AxEosCtrlLib
         {
         }
 
+        public virtual void OpenCamera()
+        {
+            if ((this.ocx == null))
+            {
+                throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("OpenCamera", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
+            }
+            this.ocx.OpenCamera();
+        }
+
+        public virtual void StartLiveView()
+        {
+            if ((this.ocx == null))
+            {
+                throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("StartLiveView", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
+            }
+            this.ocx.StartLiveView();
+        }
+
+        public virtual void TakePicture()
+        {
+            if ((this.ocx == null))
+            {
+                throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TakePicture", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
+            }
+            this.ocx.TakePicture();
+        }
+
+        public virtual void CloseCamera()
+        {
+            if ((this.ocx == null))
+            {
+                throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("CloseCamera", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
+            }
+            this.ocx.CloseCamera();
+        }
+
         public event _DEosCtrlEvents_UpdatePropertyEventHandler UpdateProperty;
         public event _DEosCtrlEvents_UpdatePropertyDescEventHandler UpdatePropertyDesc;
         public event _DEosCtrlEvents_NotifyCommandEventHandler NotifyCommand;

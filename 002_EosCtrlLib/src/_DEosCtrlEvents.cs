@@ -13,41 +13,63 @@ namespace EosCtrlLib
 	[TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDispatchable)]
 	public interface _DEosCtrlEvents
 	{
-		[DispId(1)] void UpdateProperty([In] _EdsPropertyID propertyId, [MarshalAs(UnmanagedType.BStr)] [In] string propNum);
-		[DispId(2)] void UpdatePropertyDesc([In] _EdsPropertyID propertyId, [MarshalAs(UnmanagedType.BStr)] [In] string propNum, [In] int index, [In] bool send);
-		[DispId(3)] void NotifyCommand([MarshalAs(UnmanagedType.BStr)] [In] string command, [MarshalAs(UnmanagedType.Struct)] [In] ref object value);
-		[DispId(4)] void UpdateCropRect([In] int x, [In] int y, [In] int cx, [In] int cy);
-		[DispId(5)] void UpdateVideoFrame([In] int x, [In] int y, [In] int width, [In] int height);
-		[DispId(-605)] void MouseDown([In] short button, [In] short shift, [In] int x, [In] int y);
-		[DispId(-607)] void MouseUp([In] short button, [In] short shift, [In] int x, [In] int y);
-		[DispId(-606)] void MouseMove([In] short button, [In] short shift, [In] int x, [In] int y);
-		[DispId(-601)] void DblClick();
-		[DispId(6)] void OnDraw([In] int reason);
+		[DispId(1)]
+		void UpdateProperty([In] _EdsPropertyID propertyID, [MarshalAs(UnmanagedType.BStr)] [In] string propertyCurrDesc);
+		[DispId(2)]
+		void UpdatePropertyDesc([In] _EdsPropertyID propertyID, [MarshalAs(UnmanagedType.BStr)] [In] string propertyDesc, [In] int propertyValue, [In] bool bEnable);
+		[DispId(3)]
+		void NotifyCommand([MarshalAs(UnmanagedType.BStr)] [In] string szCommand, [MarshalAs(UnmanagedType.Struct)] [In] ref object varParam);
+		[DispId(4)]
+		void UpdateCropRect([In] int x, [In] int y, [In] int width, [In] int height);
+		[DispId(5)]
+		void UpdateVideoFrame([In] int pData, [In] int nWidth, [In] int nHeight, [In] int nSize);
+		[DispId(-605)]
+		void MouseDown([In] short button, [In] short shift, [In] int x, [In] int y);
+		[DispId(-607)]
+		void MouseUp([In] short button, [In] short shift, [In] int x, [In] int y);
+		[DispId(-606)]
+		void MouseMove([In] short button, [In] short shift, [In] int x, [In] int y);
+		[DispId(-601)]
+		void DblClick();
+		[DispId(6)]
+		void OnDraw([In] int pDC);
 	}
 
 	/// <summary>
-	/// The camera properties that UpdateProperty and UpdatePropertyDesc report.
+	/// The camera properties that UpdateProperty and UpdatePropertyDesc report (EDSDK property
+	/// IDs). No caller names a member; only the "unknown" ID is listed.
 	/// </summary>
 	public enum _EdsPropertyID
 	{
-		kEdsPropID_Unknown = 0
+		kEdsPropID_Unknown = 0x0000FFFF
 	}
 
-	public delegate void _DEosCtrlEvents_UpdatePropertyEventHandler(_EdsPropertyID propertyId, string propNum);
-	public delegate void _DEosCtrlEvents_UpdatePropertyDescEventHandler(_EdsPropertyID propertyId, string propNum, int index, bool send);
-	public delegate void _DEosCtrlEvents_NotifyCommandEventHandler(string command, ref object value);
-	public delegate void _DEosCtrlEvents_UpdateCropRectEventHandler(int x, int y, int cx, int cy);
-	public delegate void _DEosCtrlEvents_UpdateVideoFrameEventHandler(int x, int y, int width, int height);
+	[ComVisible(false)]
+	public delegate void _DEosCtrlEvents_UpdatePropertyEventHandler(_EdsPropertyID propertyID, string propertyCurrDesc);
+	[ComVisible(false)]
+	public delegate void _DEosCtrlEvents_UpdatePropertyDescEventHandler(_EdsPropertyID propertyID, string propertyDesc, int propertyValue, bool bEnable);
+	[ComVisible(false)]
+	public delegate void _DEosCtrlEvents_NotifyCommandEventHandler(string szCommand, ref object varParam);
+	[ComVisible(false)]
+	public delegate void _DEosCtrlEvents_UpdateCropRectEventHandler(int x, int y, int width, int height);
+	[ComVisible(false)]
+	public delegate void _DEosCtrlEvents_UpdateVideoFrameEventHandler(int pData, int nWidth, int nHeight, int nSize);
+	[ComVisible(false)]
 	public delegate void _DEosCtrlEvents_MouseDownEventHandler(short button, short shift, int x, int y);
+	[ComVisible(false)]
 	public delegate void _DEosCtrlEvents_MouseUpEventHandler(short button, short shift, int x, int y);
+	[ComVisible(false)]
 	public delegate void _DEosCtrlEvents_MouseMoveEventHandler(short button, short shift, int x, int y);
+	[ComVisible(false)]
 	public delegate void _DEosCtrlEvents_DblClickEventHandler();
-	public delegate void _DEosCtrlEvents_OnDrawEventHandler(int reason);
+	[ComVisible(false)]
+	public delegate void _DEosCtrlEvents_OnDrawEventHandler(int pDC);
 
 	/// <summary>
 	/// The events of _DEosCtrlEvents as .NET events, served by _DEosCtrlEvents_EventProvider.
 	/// </summary>
 	[ComVisible(false)]
+	[TypeLibType(TypeLibTypeFlags.FHidden)]
 	[ComEventInterface(typeof(_DEosCtrlEvents), typeof(_DEosCtrlEvents_EventProvider))]
 	public interface _DEosCtrlEvents_Event
 	{
@@ -66,7 +88,9 @@ namespace EosCtrlLib
 	internal sealed partial class _DEosCtrlEvents_EventProvider
 	{
 		/// <summary>
-		/// Unadvises every sink still listed and releases the connection point (called by Dispose).
+		/// Unadvises every sink still listed and releases the connection point. Dispose calls it
+		/// as this.Finalize(), so it is a plain method: C# lets no destructor be called that way,
+		/// and the GC does not call it.
 		/// </summary>
 		public void Finalize()
 		{
@@ -75,11 +99,12 @@ namespace EosCtrlLib
 			{
 				if (m_ConnectionPoint != null)
 				{
-					foreach (_DEosCtrlEvents_SinkHelper sink in m_aEventSinkHelpers)
+					int count = m_aEventSinkHelpers.Count;
+					for (int i = 0; i < count; i++)
 					{
-						m_ConnectionPoint.Unadvise(sink.m_dwCookie);
+						_DEosCtrlEvents_SinkHelper tmp = (_DEosCtrlEvents_SinkHelper)m_aEventSinkHelpers[i];
+						m_ConnectionPoint.Unadvise(tmp.m_dwCookie);
 					}
-					m_aEventSinkHelpers.Clear();
 					Marshal.ReleaseComObject(m_ConnectionPoint);
 				}
 			}
@@ -97,7 +122,7 @@ namespace EosCtrlLib
 namespace EosCtrlLib
 {
 	/// <summary>
-	/// The camera control's own dispatch interface.
+	/// The camera control's own dispatch interface: the methods the program calls.
 	/// </summary>
 	[ComImport]
 	[Guid("5C1A7B2E-3D84-4F6A-B0E9-8E2D4C6F1A37")]
@@ -105,5 +130,18 @@ namespace EosCtrlLib
 	[TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDispatchable)]
 	public interface _DEosCtrl
 	{
+		/// <summary>Opens a session with the connected camera.</summary>
+		[DispId(1)]
+		void OpenCamera();
+		/// <summary>Starts the live view, which the control shows in its window.</summary>
+		[DispId(2)]
+		void StartLiveView();
+		/// <summary>Takes a picture; the control downloads it and reports the file through
+		/// NotifyCommand("Download", path).</summary>
+		[DispId(3)]
+		void TakePicture();
+		/// <summary>Ends the live view and closes the session.</summary>
+		[DispId(4)]
+		void CloseCamera();
 	}
 }
