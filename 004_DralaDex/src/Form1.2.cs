@@ -171,7 +171,7 @@ namespace DralaDex
                             {
                                 //dpi设置
                                 ((Bitmap)(saveImg)).SetResolution(saveAsDpi, saveAsDpi);
-                                saveImg.Save(DefaultSavePath + tb_code.Text.Trim().ToUpper() + "_" + tb_name.Text.Trim() + ".jpg", encoderInfo, myEncoderParameters);
+                                using (FileStream fs = File.Create(DefaultSavePath + tb_code.Text.Trim().ToUpper() + "_" + tb_name.Text.Trim() + ".jpg")) saveImg.Save(fs, encoderInfo, myEncoderParameters);
 
                                 // The extra copy is written only when a save-as folder is
                                 // configured; a saveAsName that matches none of the four patterns
@@ -181,16 +181,16 @@ namespace DralaDex
                                     switch (saveAsName)
                                     {
                                         case "[证件号]_[姓名]":
-                                            saveImg.Save(saveAsPath + tb_code.Text.Trim().ToUpper() + "_" + tb_name.Text.Trim() + ".jpg", encoderInfo, myEncoderParameters);
+                                            using (FileStream fs = File.Create(saveAsPath + tb_code.Text.Trim().ToUpper() + "_" + tb_name.Text.Trim() + ".jpg")) saveImg.Save(fs, encoderInfo, myEncoderParameters);
                                             break;
                                         case "[姓名]_[证件号]":
-                                            saveImg.Save(saveAsPath + tb_name.Text.Trim() + "_" + tb_code.Text.Trim().ToUpper() + ".jpg", encoderInfo, myEncoderParameters);
+                                            using (FileStream fs = File.Create(saveAsPath + tb_name.Text.Trim() + "_" + tb_code.Text.Trim().ToUpper() + ".jpg")) saveImg.Save(fs, encoderInfo, myEncoderParameters);
                                             break;
                                         case "[证件号]":
-                                            saveImg.Save(saveAsPath + tb_code.Text.Trim().ToUpper() + ".jpg", encoderInfo, myEncoderParameters);
+                                            using (FileStream fs = File.Create(saveAsPath + tb_code.Text.Trim().ToUpper() + ".jpg")) saveImg.Save(fs, encoderInfo, myEncoderParameters);
                                             break;
                                         case "[姓名]":
-                                            saveImg.Save(saveAsPath + tb_name.Text.Trim() + ".jpg", encoderInfo, myEncoderParameters);
+                                            using (FileStream fs = File.Create(saveAsPath + tb_name.Text.Trim() + ".jpg")) saveImg.Save(fs, encoderInfo, myEncoderParameters);
                                             break;
                                     }
                                 }

@@ -203,9 +203,11 @@ namespace DralaDex
                             break;
                         }
                         string jpg = Path.ChangeExtension(file, ".jpg");
-                        using (Image img = Image.FromFile(file))
+                        using (FileStream bmp = new FileStream(file, FileMode.Open, FileAccess.Read))
+                        using (Image img = Image.FromStream(bmp))
+                        using (FileStream fs = File.Create(jpg))
                         {
-                            img.Save(jpg, ImageFormat.Jpeg);
+                            img.Save(fs, ImageFormat.Jpeg);
                         }
                         File.Delete(file);
                         InitThePic(1, jpg, index, false);

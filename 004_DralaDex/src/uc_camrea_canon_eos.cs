@@ -1,4 +1,6 @@
 using System;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Windows.Forms;
 
@@ -6,7 +8,7 @@ namespace DralaDex
 {
     /// <summary>
     /// 佳能EOS相机的取景与拍照控件：相机控件（AxEosCtrl）显示实时取景，拍得的照片由控件以
-    /// NotifyCommand("Download", 照片文件路径) 报来，放入程序的 temporary\ 目录，由主窗口取走。
+    /// NotifyCommand("Download", 照片文件路径) 报来，存为程序的 temporary\ 目录下的 .bmp，由主窗口取走。
     /// </summary>
     public partial class uc_camrea_canon_eos : UserControl
     {
@@ -88,7 +90,7 @@ namespace DralaDex
         }
 
         /// <summary>
-        /// 相机控件的通知：拍得的照片已下载（varParam为照片文件路径），复制到 temporary\ 待主窗口取走
+        /// 相机控件的通知：拍得的照片已下载（varParam为照片文件路径），存为 temporary\ 下的 .bmp 待主窗口取走
         /// </summary>
         private void axEosCtrl1_NotifyCommand(object sender, AxEosCtrlLib._DEosCtrlEvents_NotifyCommandEvent e)
         {
@@ -98,7 +100,11 @@ namespace DralaDex
 
                 lock (CStaticObject.lock_camera_photo)
                 {
-                    File.Copy(path, AppDomain.CurrentDomain.BaseDirectory + "temporary\\" + Path.GetFileNameWithoutExtension(path) + ".jpg", true);
+                    using (Image img = Image.FromFile(path))
+                    using (FileStream fs = File.Create(AppDomain.CurrentDomain.BaseDirectory + "temporary\\" + Path.GetFileNameWithoutExtension(path) + ".bmp"))
+                    {
+                        img.Save(fs, ImageFormat.Bmp);
+                    }
                 }
             }
         }

@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Reflection;
 using System.Runtime.InteropServices.ComTypes;
@@ -121,7 +123,10 @@ namespace Tests.Interop
             Directory.CreateDirectory(temporary);
             string name = "IMG_" + Guid.NewGuid().ToString("N");
             string shot = Path.Combine(Path.GetTempPath(), name + ".JPG");
-            File.WriteAllBytes(shot, new byte[] { 0xFF, 0xD8, 1, 2, 3, 0xFF, 0xD9 });
+            using (Bitmap bmp = new Bitmap(6, 8))
+            {
+                bmp.Save(shot, ImageFormat.Jpeg);
+            }
             try
             {
                 using (uc_camrea_canon_eos uc = new uc_camrea_canon_eos())
@@ -129,12 +134,16 @@ namespace Tests.Interop
                     object value = shot;
                     new AxEosCtrlEventMulticaster(Field<AxEosCtrl>(uc, "axEosCtrl1")).NotifyCommand("Download", ref value);
                 }
-                Assert.Equal(File.ReadAllBytes(shot), File.ReadAllBytes(temporary + name + ".jpg"));
+                using (FileStream fs = File.OpenRead(temporary + name + ".bmp"))
+                using (Image arrived = Image.FromStream(fs))
+                {
+                    Assert.Equal(new Size(6, 8), arrived.Size);
+                }
             }
             finally
             {
                 File.Delete(shot);
-                File.Delete(temporary + name + ".jpg");
+                File.Delete(temporary + name + ".bmp");
             }
         }
 
