@@ -13,6 +13,12 @@ namespace DralaDex
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // An error in a window's event is shown and the program goes on, as the Windows default
+            // dialog does; Mono would otherwise end the program (the EOS camera's window under Mono).
+            Application.ThreadException += delegate(object sender, System.Threading.ThreadExceptionEventArgs e)
+            {
+                MessageBox.Show(e.Exception.Message, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            };
 
             CXmlOperation xml = new CXmlOperation();
             CPublic cp = new CPublic();
