@@ -24,14 +24,6 @@ namespace Tests.Excel
             list.Rows.Add("张三", code);
             list.Rows.Add("李四", "NOPHOTO1");
             list.Rows.Add("王五", "");
-            // The form reads BaseDirectory + "template\\list.xls"; the test runner's BaseDirectory has
-            // no trailing separator under Mono, so the template is put where that path points.
-            string template = AppDomain.CurrentDomain.BaseDirectory + "template\\list.xls";
-            if (!File.Exists(template))
-            {
-                Directory.CreateDirectory(Path.GetDirectoryName(template.Replace('\\', Path.DirectorySeparatorChar)));
-                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "template", "list.xls"), template);
-            }
             string outDir = Path.Combine(dir, "out");
             Directory.CreateDirectory(outDir);
 
