@@ -678,6 +678,7 @@ namespace DralaDex
             this.pb_Show_1.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
             this.pb_Show_1.Location = new System.Drawing.Point(385, 10);
             this.pb_Show_1.Name = "pb_Show_1";
+            this.pb_Show_1.Click += new System.EventHandler(this.pb_Show_Click);
             this.pb_Show_1.Size = new System.Drawing.Size(95, 117);
             this.pb_Show_1.TabIndex = 27;
             // 
@@ -689,6 +690,7 @@ namespace DralaDex
             this.pb_Show_2.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
             this.pb_Show_2.Location = new System.Drawing.Point(490, 10);
             this.pb_Show_2.Name = "pb_Show_2";
+            this.pb_Show_2.Click += new System.EventHandler(this.pb_Show_Click);
             this.pb_Show_2.Size = new System.Drawing.Size(95, 117);
             this.pb_Show_2.TabIndex = 28;
             // 
@@ -700,6 +702,7 @@ namespace DralaDex
             this.pb_Show_3.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
             this.pb_Show_3.Location = new System.Drawing.Point(595, 10);
             this.pb_Show_3.Name = "pb_Show_3";
+            this.pb_Show_3.Click += new System.EventHandler(this.pb_Show_Click);
             this.pb_Show_3.Size = new System.Drawing.Size(95, 117);
             this.pb_Show_3.TabIndex = 29;
             // 
@@ -711,6 +714,7 @@ namespace DralaDex
             this.pb_Show_4.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
             this.pb_Show_4.Location = new System.Drawing.Point(700, 10);
             this.pb_Show_4.Name = "pb_Show_4";
+            this.pb_Show_4.Click += new System.EventHandler(this.pb_Show_Click);
             this.pb_Show_4.Size = new System.Drawing.Size(95, 117);
             this.pb_Show_4.TabIndex = 30;
             // 
@@ -722,6 +726,7 @@ namespace DralaDex
             this.pb_Show_5.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
             this.pb_Show_5.Location = new System.Drawing.Point(385, 137);
             this.pb_Show_5.Name = "pb_Show_5";
+            this.pb_Show_5.Click += new System.EventHandler(this.pb_Show_Click);
             this.pb_Show_5.Size = new System.Drawing.Size(95, 117);
             this.pb_Show_5.TabIndex = 31;
             // 
@@ -733,6 +738,7 @@ namespace DralaDex
             this.pb_Show_6.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
             this.pb_Show_6.Location = new System.Drawing.Point(490, 137);
             this.pb_Show_6.Name = "pb_Show_6";
+            this.pb_Show_6.Click += new System.EventHandler(this.pb_Show_Click);
             this.pb_Show_6.Size = new System.Drawing.Size(95, 117);
             this.pb_Show_6.TabIndex = 32;
             // 
@@ -744,6 +750,7 @@ namespace DralaDex
             this.pb_Show_7.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
             this.pb_Show_7.Location = new System.Drawing.Point(595, 137);
             this.pb_Show_7.Name = "pb_Show_7";
+            this.pb_Show_7.Click += new System.EventHandler(this.pb_Show_Click);
             this.pb_Show_7.Size = new System.Drawing.Size(95, 117);
             this.pb_Show_7.TabIndex = 33;
             // 
@@ -755,6 +762,7 @@ namespace DralaDex
             this.pb_Show_8.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
             this.pb_Show_8.Location = new System.Drawing.Point(700, 137);
             this.pb_Show_8.Name = "pb_Show_8";
+            this.pb_Show_8.Click += new System.EventHandler(this.pb_Show_Click);
             this.pb_Show_8.Size = new System.Drawing.Size(95, 117);
             this.pb_Show_8.TabIndex = 34;
             // 
@@ -766,6 +774,7 @@ namespace DralaDex
             this.pb_Show_9.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
             this.pb_Show_9.Location = new System.Drawing.Point(385, 264);
             this.pb_Show_9.Name = "pb_Show_9";
+            this.pb_Show_9.Click += new System.EventHandler(this.pb_Show_Click);
             this.pb_Show_9.Size = new System.Drawing.Size(95, 117);
             this.pb_Show_9.TabIndex = 35;
             // 
@@ -777,6 +786,7 @@ namespace DralaDex
             this.pb_Show_10.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
             this.pb_Show_10.Location = new System.Drawing.Point(490, 264);
             this.pb_Show_10.Name = "pb_Show_10";
+            this.pb_Show_10.Click += new System.EventHandler(this.pb_Show_Click);
             this.pb_Show_10.Size = new System.Drawing.Size(95, 117);
             this.pb_Show_10.TabIndex = 36;
             // 
@@ -788,6 +798,7 @@ namespace DralaDex
             this.pb_Show_11.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
             this.pb_Show_11.Location = new System.Drawing.Point(595, 264);
             this.pb_Show_11.Name = "pb_Show_11";
+            this.pb_Show_11.Click += new System.EventHandler(this.pb_Show_Click);
             this.pb_Show_11.Size = new System.Drawing.Size(95, 117);
             this.pb_Show_11.TabIndex = 37;
             // 
@@ -799,6 +810,7 @@ namespace DralaDex
             this.pb_Show_12.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
             this.pb_Show_12.Location = new System.Drawing.Point(700, 264);
             this.pb_Show_12.Name = "pb_Show_12";
+            this.pb_Show_12.Click += new System.EventHandler(this.pb_Show_Click);
             this.pb_Show_12.Size = new System.Drawing.Size(95, 117);
             this.pb_Show_12.TabIndex = 38;
             // 
@@ -1995,14 +2007,17 @@ namespace DralaDex
             // timer1
             // 
             this.timer1.Interval = 500;
+            this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
             // 
             // timer2
             // 
             this.timer2.Interval = 1000;
+            this.timer2.Tick += new System.EventHandler(this.timer2_Tick);
             // 
             // timer3
             // 
             this.timer3.Interval = 1000;
+            this.timer3.Tick += new System.EventHandler(this.timer3_Tick);
             // 
             // timer_cvr
             // 
