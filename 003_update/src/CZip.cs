@@ -88,7 +88,7 @@ namespace update
 				{
 					using (ZipOutputStream zipOutStream = new ZipOutputStream(fs))
 					{
-						AddZipEntry(srcFile, srcFile + "\\",zipOutStream);
+						AddZipEntry(srcFile, srcFile + Path.DirectorySeparatorChar,zipOutStream);
 					}
 				}
 		}
