@@ -508,7 +508,7 @@ namespace update
 					theDir.Delete(true);
 				}
 				Application.DoEvents();
-				Process[] procs = Process.GetProcesses();
+				Process[] procs = Process.GetProcessesByName(ProgName);
 				foreach (Process proc in procs)
 				{
 					if (proc.ProcessName.ToLower() == ProgName.ToLower())
