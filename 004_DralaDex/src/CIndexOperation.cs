@@ -50,7 +50,7 @@ namespace DralaDex
             for (int k = 0; k < getFiles.Length; k++)
             {
                 string path = getFiles[k];
-                string[] pathArr = path.Split('\\');
+                string[] pathArr = path.Split('\\', '/');
                 string strFList = pathArr[pathArr.Length - 1];
                 pathArr = strFList.Split('.');
                 // Only names with exactly one dot are indexed, so "a.b.jpg" is skipped.
