@@ -107,6 +107,9 @@ namespace DralaDex
         [DllImport("User32.dll")]
         static extern bool SendMessage(IntPtr hWnd, int wMsg, int wParam, int lParam);
 
+        [DllImport("User32.dll")]
+        static extern bool SendMessage(IntPtr hWnd, int wMsg, int wParam, IntPtr lParam);
+
         [System.Runtime.InteropServices.DllImport("avicap32.dll")]
         public static extern bool capGetDriverDescriptionA(short wDriver,
             byte[] lpszName, int cbName, byte[] lpszVer, int cbVer);
@@ -187,8 +190,8 @@ namespace DralaDex
         {
             // The ANSI copy of the path is allocated in unmanaged memory and is not freed here.
             IntPtr hptr = System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(path);
-            // The pointer is narrowed to int, which only fits on a 32-bit process.
-            SendMessage(hWndC, WM_CAP_FILE_SAVEDIB, 0, hptr.ToInt32());
+            // The whole pointer is passed, so this works in a 64-bit process too.
+            SendMessage(hWndC, WM_CAP_FILE_SAVEDIB, 0, hptr);
         }
 
         public void VideoSource()
