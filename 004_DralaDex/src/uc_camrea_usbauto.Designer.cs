@@ -25,9 +25,9 @@ namespace DralaDex
             // panel_view
             // 
             this.panel_view.BackColor = System.Drawing.Color.Black;
-            this.panel_view.Location = new System.Drawing.Point(1, 1);
+            this.panel_view.Location = new System.Drawing.Point(41, 1);
             this.panel_view.Name = "panel_view";
-            this.panel_view.Size = new System.Drawing.Size(640, 480);
+            this.panel_view.Size = new System.Drawing.Size(560, 420);
             this.panel_view.TabIndex = 0;
             // 
             // uc_photo
@@ -41,7 +41,7 @@ namespace DralaDex
             this.uc_photo.Color_enabled = System.Drawing.Color.FromArgb(178, 197, 223);
             this.uc_photo.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.uc_photo.ForeColor = System.Drawing.Color.Black;
-            this.uc_photo.Location = new System.Drawing.Point(226, 492);
+            this.uc_photo.Location = new System.Drawing.Point(226, 428);
             this.uc_photo.Margin = new System.Windows.Forms.Padding(4);
             this.uc_photo.Name = "uc_photo";
             this.uc_photo.Size = new System.Drawing.Size(90, 26);
@@ -59,7 +59,7 @@ namespace DralaDex
             this.uc_set.Color_enabled = System.Drawing.Color.FromArgb(178, 197, 223);
             this.uc_set.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.uc_set.ForeColor = System.Drawing.Color.Black;
-            this.uc_set.Location = new System.Drawing.Point(326, 492);
+            this.uc_set.Location = new System.Drawing.Point(326, 428);
             this.uc_set.Margin = new System.Windows.Forms.Padding(4);
             this.uc_set.Name = "uc_set";
             this.uc_set.Size = new System.Drawing.Size(90, 26);
