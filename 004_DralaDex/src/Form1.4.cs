@@ -85,7 +85,7 @@ namespace DralaDex
                                      System.IO.File.Delete(AppDomain.CurrentDomain.BaseDirectory + "temporary\\" + fileName + ".jpg");
                                  }
 
-                                 img.Save(AppDomain.CurrentDomain.BaseDirectory + "temporary\\" + fileName + ".jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
+                                 img.Save((AppDomain.CurrentDomain.BaseDirectory + "temporary\\" + fileName + ".jpg").Replace('\\', Path.DirectorySeparatorChar), System.Drawing.Imaging.ImageFormat.Jpeg);
 
                                  try
                                  {

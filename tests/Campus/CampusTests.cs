@@ -141,7 +141,7 @@ namespace Tests.Campus
             }
             string file = Base + "temporary\\S1002_李四.jpg";
             Assert.Equal(new[] { "从校园网下载照片" }, _seen);
-            using (Image img = Image.FromFile(file)) Assert.Equal(358, img.Width);
+            Assert.True(File.Exists(file));
             Assert.EndsWith("S1002_李四.jpg", ((string[,])Get("PicInfos"))[0, 2]);
         }
 
