@@ -26,7 +26,7 @@ namespace DralaDex
             this.tb_log.Location = new System.Drawing.Point(12, 12);
             this.tb_log.Name = "tb_log";
             this.tb_log.Size = new System.Drawing.Size(460, 300);
-            this.tb_log.TabIndex = 0;
+            this.tb_log.TabIndex = 1;
             this.tb_log.Multiline = true;
             this.tb_log.ReadOnly = true;
             this.tb_log.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
@@ -46,7 +46,7 @@ namespace DralaDex
             this.uc_ok.Margin = new System.Windows.Forms.Padding(4);
             this.uc_ok.Name = "uc_ok";
             this.uc_ok.Size = new System.Drawing.Size(90, 26);
-            this.uc_ok.TabIndex = 1;
+            this.uc_ok.TabIndex = 0;
             this.uc_ok.Click += new System.EventHandler(this.uc_ok_Click);
             // 
             // Frm_upMess
