@@ -2,7 +2,8 @@
 // photos to (pcp/up_photo.aspx) and downloads them from (pcp/down_photo.aspx).
 // Usage: CampusServer.exe <port> <data folder>; it serves http://127.0.0.1:<port>/ only.
 // The data folder holds users.txt ("user,password" a line), people.txt ("type,code,name" a line,
-// type being the upload type the program sends: 1 学生照片, 2 教师照片) and photos/<code>.jpg.
+// type being the upload type the program sends: 1 学生照片, 2 教师照片) and photos/<code>.jpg;
+// lines starting with "#" are notes.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -123,7 +124,7 @@ namespace CampusStub
             List<string[]> lines = new List<string[]>();
             foreach (string line in File.ReadAllLines(Path.Combine(_Folder, file), Encoding.UTF8))
             {
-                if (line.Trim() != "") lines.Add(line.Trim().Split(','));
+                if (line.Trim() != "" && !line.StartsWith("#")) lines.Add(line.Trim().Split(','));
             }
             return lines;
         }
