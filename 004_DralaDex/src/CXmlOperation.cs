@@ -53,7 +53,7 @@ namespace DralaDex
             XmlDocument xmlDoc = new XmlDocument();
             xmlDoc.XmlResolver = null;
 
-            xmlDoc.Load(AppDomain.CurrentDomain.BaseDirectory + "Sys.config");
+            xmlDoc.Load(AppDomain.CurrentDomain.BaseDirectory + "sys.config");
 
             if (xmlDoc.SelectNodes("//" + xmlNode).Count == 0)
             {
@@ -62,7 +62,7 @@ namespace DralaDex
 
             xmlDoc.SelectNodes("//" + xmlNode.Trim()).Item(0).InnerText = writeCon.Trim();
 
-            xmlDoc.Save(AppDomain.CurrentDomain.BaseDirectory + "Sys.config");
+            xmlDoc.Save(AppDomain.CurrentDomain.BaseDirectory + "sys.config");
 
             return true;
         }
@@ -120,7 +120,7 @@ namespace DralaDex
             XmlDocument xmlDoc = new XmlDocument();
             xmlDoc.XmlResolver = null;
 
-            xmlDoc.Load(AppDomain.CurrentDomain.BaseDirectory + "Sys.config");
+            xmlDoc.Load(AppDomain.CurrentDomain.BaseDirectory + "sys.config");
 
             if (xmlDoc.SelectNodes("//" + xmlNode).Count <= 0)
             {
@@ -130,7 +130,7 @@ namespace DralaDex
 
                 xmlDoc.ChildNodes[1].AppendChild(xeAdd);
 
-                xmlDoc.Save(AppDomain.CurrentDomain.BaseDirectory + "Sys.config");
+                xmlDoc.Save(AppDomain.CurrentDomain.BaseDirectory + "sys.config");
             }
 
             return true;
