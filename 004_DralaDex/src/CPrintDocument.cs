@@ -14,7 +14,7 @@ namespace DralaDex
 {
     /// <summary>
     /// 打印文档：一张图像（image）或名单（dt）按默认版式（Col × Row 格，每格 PrintWidth × PrintHeight 毫米）
-    /// 或按 plug\print 中的版式文件打印。sys.config 和版式文件中的尺寸为毫米，绘制用页面的 1/100 英寸。
+    /// 或按 plug\print 中的版式文件打印。sys.config 和版式文件中的尺寸为毫米，绘制用点（1/72 英寸）。
     /// 名单的每个文档只打一张纸，构造时从 printEndPos 处排好这张纸并把 printEndPos 移到其后。
     /// </summary>
     public class CPrintDocument : PrintDocument
@@ -22,6 +22,7 @@ namespace DralaDex
         private string printConfigSelect;
         private Image image;
         private string code;
+        private string name;
         private DataTable dt;
         private string codeColumn;
         private DataGridView dataGridView1;
@@ -47,6 +48,7 @@ namespace DralaDex
             this.printConfigSelect = printConfigSelect;
             this.image = image;
             this.code = code;
+            this.name = name;
             this.dt = dt;
             this.codeColumn = codeColumn;
             this.dataGridView1 = dataGridView1;
@@ -103,9 +105,12 @@ namespace DralaDex
         protected override void OnPrintPage(PrintPageEventArgs e)
         {
             base.OnPrintPage(e);
-            Rectangle page = e.PageBounds;
-            // Mono 横印时 PageBounds 不转向（MarginBounds 转向），按 MarginBounds 的方向转过来
-            if ((e.MarginBounds.Width > e.MarginBounds.Height) != (page.Width > page.Height))
+            // 画在点上：Mono 打印时文字的位置总按点算，别的单位下文字错位
+            e.Graphics.PageUnit = GraphicsUnit.Point;
+            Rectangle page = new Rectangle(e.PageBounds.X * 72 / 100, e.PageBounds.Y * 72 / 100, e.PageBounds.Width * 72 / 100, e.PageBounds.Height * 72 / 100);
+            // Mono 横印时 PageBounds 不转向（MarginBounds 转向）而打出的纸是横的，按 MarginBounds 的方向转过来；
+            // 它的打印预览却仍画在竖的纸上，预览时不转
+            if ((e.MarginBounds.Width > e.MarginBounds.Height) != (page.Width > page.Height) && !PrintController.IsPreview)
             {
                 page = new Rectangle(page.X, page.Y, page.Height, page.Width);
             }
@@ -310,12 +315,13 @@ namespace DralaDex
                 style = (FontStyle)Enum.Parse(typeof(FontStyle), text.fontStyle, true);
             }
             using (Font font = new Font(text.fontName == string.Empty ? "宋体" : text.fontName, text.size > 0 ? text.size : 9F, style, GraphicsUnit.Point))
-            using (StringFormat sf = new StringFormat())
+            // NoClip：Mono 打印时按框裁剪会把文字全裁掉
+            using (StringFormat sf = new StringFormat(StringFormatFlags.NoClip))
             using (SolidBrush brush = new SolidBrush(text.color == Color.Empty ? Color.Black : text.color))
             {
                 if (text.vertical)
                 {
-                    sf.FormatFlags = StringFormatFlags.DirectionVertical;
+                    sf.FormatFlags |= StringFormatFlags.DirectionVertical;
                 }
                 SizeF size = g.MeasureString(value, font, PointF.Empty, sf);
                 Rectangle box = Place(boxes, page, text.parent, text.left, text.top, text.right, text.bottom, (int)Math.Ceiling(size.Width) + 1, (int)Math.Ceiling(size.Height) + 1);
@@ -332,7 +338,7 @@ namespace DralaDex
 
         /// <summary>
         /// 把 [列名] 换成本人在列表中那一行的值（同 DataNameType 的规则）；先找主界面列表中证件号相同的行，
-        /// 再找打印名单的行，都没有该列时原样保留
+        /// 再找打印名单的行（列 xm、sfz），单张图像时 [xm]、[sfz] 为传入的姓名、证件号，都没有时原样保留
         /// </summary>
         private string FillColumns(string value, string personCode, int rowIndex)
         {
@@ -367,6 +373,10 @@ namespace DralaDex
                 else if (listRow != null && listRow.Table.Columns.Contains(column_name))
                 {
                     result = result.Replace(match.Value, listRow[column_name].ToString().Trim());
+                }
+                else if (listRow == null && (column_name == "xm" || column_name == "sfz"))
+                {
+                    result = result.Replace(match.Value, column_name == "xm" ? name : personCode);
                 }
             }
             return result;
@@ -448,11 +458,11 @@ namespace DralaDex
         #endregion
 
         /// <summary>
-        /// 毫米换算为 1/100 英寸
+        /// 毫米换算为点
         /// </summary>
         private static int Mm(float mm)
         {
-            return (int)Math.Round(mm * 100 / 25.4);
+            return (int)Math.Round(mm * 72 / 25.4);
         }
 
         private static int Mm(string mm)
