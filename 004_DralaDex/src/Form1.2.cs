@@ -462,7 +462,7 @@ namespace DralaDex
                     {
                         // Keeps only file names of the form code_name.jpg with exactly one dot and
                         // one underscore; other selections are ignored.
-                        temp = kv.Key.Split('\\');
+                        temp = kv.Key.Split('\\', '/');
                         if (temp[temp.Length - 1].Trim() != string.Empty)
                         {
                             temp = temp[temp.Length - 1].Split('.');

@@ -29,7 +29,7 @@ namespace DralaDex
 
                 foreach (string s in didrs)
                 {
-                    string[] ss = s.Split('\\');
+                    string[] ss = s.Split('\\', '/');
                     string sss = ss[ss.Length - 1].Trim();
                     // A path ending in a backslash leaves an empty last segment; the segment
                     // before it is used instead.

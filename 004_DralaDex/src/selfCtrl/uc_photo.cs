@@ -33,7 +33,7 @@ namespace DralaDex.selfCtrl
             // A caption and image are set only for a name of the form "a_b.jpg", with exactly one
             // dot and one underscore. For example, "D:\p\001_Li.jpg" shows "Li". Any other name
             // leaves the caption as "txt" and the photo empty.
-            string[] tempArr = Img_src.Split('\\');
+            string[] tempArr = Img_src.Split('\\', '/');
             string imgName = tempArr[tempArr.Length - 1].Trim();
             tempArr = imgName.Split('.');
             if (tempArr.Length == 2 && tempArr[tempArr.Length - 1].Trim().ToLower() == "jpg")
