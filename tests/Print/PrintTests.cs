@@ -256,5 +256,25 @@ namespace Tests.Print
                 File.Delete(Path.Combine(dir, plain));
             }
         }
+
+        [Fact]
+        public void PrintSelect_ListsDateFoldersByTheirOwnNames()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "print_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(dir, "2026"));
+            Directory.CreateDirectory(Path.Combine(dir, "原始"));
+            try
+            {
+                using (Frm_PrintSelect f = new Frm_PrintSelect())
+                {
+                    object dirs = typeof(Frm_PrintSelect).GetMethod("GetDirs", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { dir });
+                    Assert.Equal(new[] { "2026" }, (System.Collections.Generic.List<string>)dirs);
+                }
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
     }
 }
