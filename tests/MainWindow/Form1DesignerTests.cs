@@ -9,6 +9,8 @@ using Xunit;
 
 namespace Tests.MainWindow
 {
+    // Mono's file dialogs fill a shared table when made: one Form1 at a time (see Form1JobsTests).
+    [Collection("sys.config")]
     public class Form1DesignerTests
     {
         private const BindingFlags All = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
