@@ -731,8 +731,8 @@ namespace DralaDex
             else
             {
                 // Fixed curves are applied straight to the main image, with no clone and no
-                // dialog, so this cannot be cancelled. The first string inverts one channel
-                // (0→255, 255→0). The other three send 128 to 100.
+                // dialog, so this cannot be cancelled. The points are in the curve graph's
+                // coordinates (y from the top): grey stays straight, R, G and B lift 128 to 155.
                 Frm_Quxian frm = new Frm_Quxian(this, pb_MainShow.Image, false);
                 frm.LoadThePhoto("0-255,255-0", "0-255,128-100,255-0", "0-255,128-100,255-0", "0-255,128-100,255-0");
                 frm.UserTheOper();

@@ -37,7 +37,7 @@ namespace DralaDex
         }
 
         /// <summary>
-        /// 载入四条曲线，每条为"x-y,x-y,…"，空串为不变的直线
+        /// 载入四条曲线，每条为"x-y,x-y,…"（y为曲线图上的纵坐标，自上而下，与YM_Photo.Curve的点相同），空串为不变的直线
         /// </summary>
         public void LoadThePhoto(string grey, string r, string g, string b)
         {
@@ -50,7 +50,7 @@ namespace DralaDex
                     string[] xy = item.Trim().Split('-');
                     if (xy.Length == 2)
                     {
-                        _Curves[i].Add(new Point(int.Parse(xy[0]), int.Parse(xy[1])));
+                        _Curves[i].Add(new Point(int.Parse(xy[0]), 255 - int.Parse(xy[1])));
                     }
                 }
                 if (_Curves[i].Count < 2)
@@ -165,7 +165,7 @@ namespace DralaDex
             List<string> items = new List<string>();
             foreach (Point p in curve)
             {
-                items.Add(p.X + "-" + p.Y);
+                items.Add(p.X + "-" + (255 - p.Y));
             }
             return string.Join(",", items.ToArray());
         }

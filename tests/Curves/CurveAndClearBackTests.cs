@@ -16,7 +16,7 @@ namespace Tests.Curves
                 bmp.SetPixel(2, 0, Color.FromArgb(0, 0, 0));
                 Frm_Quxian frm = new Frm_Quxian(null, bmp, false);
                 // Grey and red inverted: the shifts of the two curves add up on the red channel.
-                frm.LoadThePhoto("0-255,255-0", "0-255,255-0", "", "");
+                frm.LoadThePhoto("0-0,255-255", "0-0,255-255", "", "");
                 frm.UserTheOper();
 
                 Assert.Equal(Color.FromArgb(210, 155, 155).ToArgb(), bmp.GetPixel(0, 0).ToArgb());

@@ -168,7 +168,7 @@ namespace Tests.MainWindow
         }
 
         [Fact]
-        public void RotateColourCurveAndAutoClearDefaults_ChangeTheMainView()
+        public void RotateColourCurveAutoClearAndOneClickClear_ChangeTheMainView()
         {
             OpenTwo();
             Call("RotateFlip");
@@ -181,7 +181,7 @@ namespace Tests.MainWindow
             Assert.True(Main(75, 60).R >= Math.Min(255, figure.R + 50));
 
             Set("Photo_R", "0");
-            Set("Curve_Gray", "0-255,255-0");
+            Set("Curve_Gray", "0-255,128-60,255-0");
             _form.SmallClick(0);
             Assert.True(Main(75, 60).G > figure.G + 20 && Main(75, 60).B > figure.B + 20);
 
@@ -191,6 +191,11 @@ namespace Tests.MainWindow
             _form.SmallClick(0);
             Assert.Equal(Color.White.ToArgb(), Main(5, 5).ToArgb());
             Assert.True(Near(Main(75, 60), figure.R, figure.G, figure.B));
+
+            // 一键去底 lifts the mid-tones.
+            Click("buc_backClear_Click");
+            Color lifted = Main(75, 60);
+            Assert.True(lifted.R > figure.R + 8 && lifted.G > figure.G + 8 && lifted.B > figure.B + 4);
         }
 
         [Fact]
