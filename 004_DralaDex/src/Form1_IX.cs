@@ -812,6 +812,10 @@ namespace DralaDex
                         uc_mode.ButtonText = "多人采集（顺序叫号模式）";
                         uc_import.Visible = false;
                         lb_import.Visible = false;
+                        // The data tab is shown before the workbook is read, even when reading
+                        // fails: a grid shown for the first time rebinds its rows and would drop
+                        // the light blue of rows that have a photo.
+                        tagChange("data");
 
                         try
                         {
@@ -955,9 +959,6 @@ namespace DralaDex
                             MessageBox.Show("分析excel文件的时候发生错误：" + err.Message);
                         }
 
-                        // The data tab is shown even when reading failed, as long as the workbook
-                        // dialog returned OK.
-                        tagChange("data");
                         frm_mess dat5 = new frm_mess(this.Left + ucb_tag_data.Left - 120, this.Top + ucb_tag_data.Top + 340, "支持CVR-100U&D系列读卡器从身份证读取身份证号");
                         dat5.Show();
                     }
