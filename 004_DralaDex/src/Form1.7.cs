@@ -238,6 +238,12 @@ namespace DralaDex
         /// </summary>
         private void timer3_Tick(object sender, EventArgs e)
         {
+            // Once the hint is dismissed, the settings file is no longer read every tick.
+            if (!CStaticObject.IsShowInitMess)
+            {
+                panel_init_mess.Visible = false;
+                return;
+            }
             CXmlOperation xml = new CXmlOperation();
             string mess = string.Empty;
             if (xml.XmlReader("DefaultSavePath").Trim() == string.Empty)
@@ -249,7 +255,7 @@ namespace DralaDex
                 mess += "还未设置打印机。";
             }
             lb_init_mess.Text = mess;
-            panel_init_mess.Visible = CStaticObject.IsShowInitMess && mess != string.Empty;
+            panel_init_mess.Visible = mess != string.Empty;
         }
 
         #endregion
