@@ -37,6 +37,9 @@ namespace Tests.MainWindow
             xml.XmlWriter("DefaultSavePath", Path.Combine(_dir, "save") + "/");
             xml.XmlWriter("copyright", "false");
             _form = new Form1(false);
+            // The save dialog opens on this existing folder, not on the folder Mono remembers in
+            // ~/.mono/mwf_config, which may be gone.
+            ((SaveFileDialog)Get("saveFileDialog1")).InitialDirectory = Base;
             _form.Show();
             Application.DoEvents();
             _timer.Tick += Answer;
