@@ -902,7 +902,7 @@ namespace DralaDex
                                                 img_path_doing = img_path_doing + "\\";
                                             }
 
-                                            string[] str_arry = full_source.Split('\\');
+                                            string[] str_arry = full_source.Split('\\', '/');
 
                                             // The dated folder is data\Year\Month\Day without zero
                                             // padding, so the third month is written "3", not
@@ -1016,8 +1016,8 @@ namespace DralaDex
         {
             try
             {
-                // The last row is skipped because it is the grid's empty new-row placeholder.
-                if (e.RowIndex >= 0 && e.RowIndex < dataGridView1.Rows.Count - 1)
+                // The grid has no new-row placeholder, so every row, the last one too, is a person.
+                if (e.RowIndex >= 0 && e.RowIndex < dataGridView1.Rows.Count)
                 {
                     // Entering the row that is already loaded does nothing, so its pictures are
                     // not cleared and loaded again.

@@ -53,12 +53,12 @@ namespace Tests.MainWindow
             _form.Close();
             _form.Dispose();
             File.WriteAllBytes(Base + "sys.config", _config);
-            new CIndexOperation(CStaticObject.IndexHashtable, string.Empty).Delete("IE01");
+            foreach (string code in new[] { "IE01", "IE02", "IE03" }) new CIndexOperation(CStaticObject.IndexHashtable, string.Empty).Delete(code);
             Directory.Delete(_dir, true);
         }
 
         private object Get(string field) { return typeof(Form1).GetField(field, Any).GetValue(_form); }
-        private void Call(string method, params object[] args) { typeof(Form1).GetMethod(method, Any, null, args.Select(a => a.GetType()).ToArray(), null).Invoke(_form, args); }
+        private object Call(string method, params object[] args) { return typeof(Form1).GetMethod(method, Any, null, args.Select(a => a.GetType()).ToArray(), null).Invoke(_form, args); }
 
         /// <summary>
         /// Fills in and confirms each modal window once, keeping its title; one still open five
@@ -124,8 +124,12 @@ namespace Tests.MainWindow
 
             // Imported from the menu while the picture tab shows, as at the start.
             _answer = Workbook("list.xls", "姓名,学号,班级", "张三,IE01,1班", "李四,IE02,1班", "王五,IE03,2班");
+            string list = _answer;
             Call("ImportData");
             Application.DoEvents();
+            // The list is copied into the save folder's data\<year>\<month>\<day>.
+            DateTime now = DateTime.Now;
+            Assert.Equal(File.ReadAllBytes(list), File.ReadAllBytes(Path.Combine(_dir, "save", "data", now.Year.ToString(), now.Month.ToString(), now.Day.ToString(), "list.xls")));
             DataGridView grid = (DataGridView)Get("dataGridView1");
             Assert.Equal(3, ((DataTable)grid.DataSource).Rows.Count);
             Assert.Equal("多人采集（顺序叫号模式）", ((DralaDex.selfCtrl.uc_button)Get("uc_mode")).ButtonText);
@@ -142,6 +146,24 @@ namespace Tests.MainWindow
             Assert.Equal(new[] { "IE01" }, Export(2, "done.xls").Rows.Cast<DataRow>().Select(r => r["学号"].ToString()));
             Assert.Equal(new[] { "IE02", "IE03" }, Export(3, "todo.xls").Rows.Cast<DataRow>().Select(r => r["学号"].ToString()));
             Assert.Equal(3, _seen.Count(t => t == "成功"));
+
+            // 保存 for each person moves on to the next; after the last one, the list imported
+            // again (its copy in the save folder is kept) still shows all three, the last one too.
+            string source = Path.Combine(_dir, "source.jpg");
+            File.Copy(photo, source);
+            for (int i = 0; i < 3; i++)
+            {
+                Call("InitThePic", 1, source, 0, false);
+                _form.SmallClick(0);
+                Assert.True((bool)Call("SaveThePhoto", false, true));
+            }
+            _seen.Clear();
+            _answer = list;
+            Call("ImportData");
+            Assert.Contains("提示", _seen);
+            Assert.Equal(3, grid.Rows.Count);
+            grid.CurrentCell = grid.Rows[2].Cells[0];
+            Assert.Equal("王五", ((TextBox)Get("tb_name")).Text);
 
             // A workbook without a name or a code column: its message, and no list.
             _seen.Clear();
