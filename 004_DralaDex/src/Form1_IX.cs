@@ -502,6 +502,7 @@ namespace DralaDex
                     pb_MainShow.Image.Dispose();
                     pb_MainShow.Image = PhotoColor;//还原
                     pb_MainShow.Refresh();
+                    GetPicSize(0);
                 }
             }
         }
