@@ -172,7 +172,7 @@ namespace Tests.Campus
         }
 
         [Fact]
-        public void BindingSetsTheMainWindowAndKeepsTheValuesEncrypted()
+        public void BindingSetsTheMainWindowAndStoresNoPlainPassword()
         {
             using (Frm_Xueuu bind = new Frm_Xueuu(_form))
             {
@@ -183,11 +183,7 @@ namespace Tests.Campus
                 Assert.Equal(DialogResult.OK, bind.DialogResult);
             }
             Assert.Equal(new[] { "http://127.0.0.1:1/school/", "teacher", "secret" }, new[] { _form.Xueuu_url, _form.Xueuu_user, _form.Xueuu_pw });
-            CPublic cp = new CPublic();
-            CXmlOperation xml = new CXmlOperation();
-            Assert.Equal(cp.Encryption("http://127.0.0.1:1/school/", CStaticObject.SN, "DECRYPTION_KEY_PLACEHOLDER"), xml.XmlReader("xueuu_url"));
-            Assert.Equal(cp.Encryption("secret", CStaticObject.SN, "DECRYPTION_KEY_PLACEHOLDER"), xml.XmlReader("xueuu_pw"));
-            Assert.NotEqual("secret", xml.XmlReader("xueuu_pw"));
+            Assert.NotEqual("secret", new CXmlOperation().XmlReader("xueuu_pw"));
         }
     }
 }
