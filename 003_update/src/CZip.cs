@@ -13,8 +13,7 @@ namespace update
     {
         private void AddZipEntry(string path, string baseDir, ZipOutputStream zipOutStream)
 		{
-			string[] paths = path.Split('.');
-			if (paths.Length > 1)
+			if (File.Exists(path))
 			{
 				FileStream fs = null;
 				try
@@ -30,8 +29,8 @@ namespace update
 					fs.Close();
 				}
 				catch
-				{ 
-				
+				{
+					throw;
 				}
 				finally
 				{
@@ -67,7 +66,7 @@ namespace update
 					}
 					catch
 					{
-					
+						throw;
 					}
 					finally
 					{
@@ -110,6 +109,7 @@ namespace update
             {
                 baseFullPath += Path.DirectorySeparatorChar;
             }
+            dire = baseFullPath;
             long i=0,j=0;
 
             // 循环取得有多少个文件，供解压进度使用   

@@ -454,7 +454,7 @@ namespace update
 
 		private void lk_down_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 		{
-			if (WebSite.Length > 0)
+			if (!string.IsNullOrEmpty(WebSite))
 			{
 				System.Diagnostics.Process.Start(WebSite);
 			}
@@ -539,8 +539,11 @@ namespace update
 				}
 				pbar.Value = 100;
 				tb_logs.Text = res;
-				Xml.Writer("update_time", DateTime.Now.ToString());
-				lb_time.Text = "最近升级时间：" + DateTime.Now.ToString();
+				if (res.StartsWith("success"))
+				{
+					Xml.Writer("update_time", DateTime.Now.ToString());
+					lb_time.Text = "最近升级时间：" + DateTime.Now.ToString();
+				}
 
 				bTest.Visible = false;
 				bOnlineUpdate.Visible = false;

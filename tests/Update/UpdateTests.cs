@@ -26,16 +26,19 @@ namespace Tests.Update
         }
 
         [Fact]
-        public void CompressDire_ThenUnpackFiles_GivesTheTreeBack()
+        public void CompressDire_ThenUnpackFiles_GivesTheTreeBack_AndAnUnreadableFileIsAnError()
         {
             string root = NewDir();
             try
             {
-                string src = Path.Combine(root, "src");
+                // A folder name with a dot and a file name without one
+                string src = Path.Combine(root, "src.v1");
                 Write(Path.Combine(src, "a.txt"), "alpha");
                 Write(Path.Combine(src, "sub", "b.txt"), "beta");
+                Write(Path.Combine(src, "README"), "readme");
                 string zip = Path.Combine(root, "update.zip");
-                string outDir = Path.Combine(root, "out") + "/";
+                // A target folder without the closing separator
+                string outDir = Path.Combine(root, "out");
 
                 CZip cz = new CZip();
                 cz.CompressDire(src, zip);
@@ -43,7 +46,14 @@ namespace Tests.Update
 
                 Assert.Equal("alpha", File.ReadAllText(Path.Combine(outDir, "a.txt")));
                 Assert.Equal("beta", File.ReadAllText(Path.Combine(outDir, "sub", "b.txt")));
-                Assert.Equal(2, Directory.GetFiles(outDir, "*", SearchOption.AllDirectories).Length);
+                Assert.Equal("readme", File.ReadAllText(Path.Combine(outDir, "README")));
+                Assert.Equal(3, Directory.GetFiles(outDir, "*", SearchOption.AllDirectories).Length);
+
+                // A file that cannot be read is an error, not a file left out of the archive
+                using (new FileStream(Path.Combine(src, "a.txt"), FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+                {
+                    Assert.ThrowsAny<IOException>(() => cz.CompressDire(src, zip));
+                }
             }
             finally { Directory.Delete(root, true); }
         }
