@@ -754,22 +754,21 @@ namespace YM_PhotoOperation
             double refZ = Z / 108.883;
 
             double fX, fY, fZ;
-            // The low branch leaves out the usual +16/116 term, so for very dark colours the
-            // results differ from the standard curve near zero.
+            // The low branch is the linear segment 7.787·t + 16/116, so black gives L = 0.
             if (refX > 0.008856)
                 fX = System.Math.Pow(refX, 1.0 / 3.0);
             else
-                fX = 7.787 * refX + 0;
+                fX = 7.787 * refX + 16.0 / 116.0;
 
             if (refY > 0.008856)
                 fY = System.Math.Pow(refY, 1.0 / 3.0);
             else
-                fY = 7.787 * refY + 0;
+                fY = 7.787 * refY + 16.0 / 116.0;
 
             if (refZ > 0.008856)
                 fZ = System.Math.Pow(refZ, 1.0 / 3.0);
             else
-                fZ = 7.787 * refZ + 0;
+                fZ = 7.787 * refZ + 16.0 / 116.0;
 
 
             LAB[0] = 116.0 * fY - 16.0;
@@ -1016,6 +1015,8 @@ namespace YM_PhotoOperation
                 // These are the bounds of the rectangle after rotation. For example, 100×50 at 90°
                 // gives 50×100, with X shifted negative.
                 RectangleF rct = path.GetBounds(mtrx);
+                path.Dispose();
+                mtrx.Dispose();
 
                 // The size is truncated, so an edge of under one pixel can be lost.
                 dstBmp = new Bitmap((int)rct.Width, (int)rct.Height, pf);

@@ -32,6 +32,10 @@ namespace Tests.YMPhotoOperation
             Assert.Equal(100.0, lab[0], 1);
             Assert.Equal(0.0, lab[1], 1);
             Assert.Equal(0.0, lab[2], 1);
+            ym.RGBtoLAB_CIE(Color.Black, lab);
+            Assert.Equal(0.0, lab[0], 1);
+            Assert.Equal(0.0, lab[1], 1);
+            Assert.Equal(0.0, lab[2], 1);
 
             foreach (Color c in new[] { Color.FromArgb(255, 0, 0), Color.FromArgb(0, 0, 255), Color.FromArgb(200, 150, 120), Color.White })
             {
