@@ -39,8 +39,7 @@ namespace DralaDex
                     CIndexOperation iObj = new CIndexOperation(CStaticObject.IndexHashtable, string.Empty);
                     string oldSavePath = iObj.IsExist(tb_code.Text.Trim()).Trim();
                     // The selected thumbnail is the one drawn with a Fixed3D border; with none
-                    // selected the index stays -1 and nothing is saved, yet the method still
-                    // reports success.
+                    // selected the index stays -1, nothing is saved and the method reports failure.
                     int NowPicBoxIndex = -1;
                     for (int n = 0; n < PicBoxs.Length; n++)
                     {
@@ -51,8 +50,8 @@ namespace DralaDex
                         }
                     }
 
-                    // isSaveOK is always true here, so only the thumbnail selection decides
-                    // whether the save runs.
+                    // Only the thumbnail selection decides whether the save runs.
+                    isSaveOK = NowPicBoxIndex >= 0;
                     if (isSaveOK && NowPicBoxIndex >= 0)
                     {
                         //用户配置节点操作对象
@@ -121,6 +120,25 @@ namespace DralaDex
                             
                         }
 
+                        // The settings are read before the old photo is deleted, so a bad value leaves it in
+                        // place.
+                        //获得照片压缩比
+                        long compress = Convert.ToInt64(xmlOper.XmlReader("CompressionRatio").Trim());
+
+                        //生成照片宽度
+                        int PicWidth = int.Parse(xmlOper.XmlReader("saveWidth").Trim());
+
+                        //生成照片高度
+                        int PicHeight = int.Parse(xmlOper.XmlReader("saveHeight").Trim());
+
+                        //保存为jpeg格式
+                        ImageCodecInfo encoderInfo = GetEncoderInfo("image/jpeg");
+
+                        System.Drawing.Imaging.Encoder myEncoder = System.Drawing.Imaging.Encoder.Quality;
+                        EncoderParameters myEncoderParameters = new EncoderParameters(1);
+                        EncoderParameter myEncoderParameter = new EncoderParameter(myEncoder, compress);
+                        myEncoderParameters.Param[0] = myEncoderParameter;
+
                         //如果存在旧文件则删除
                         if (oldSavePath != string.Empty && File.Exists(oldSavePath))
                         {
@@ -139,23 +157,6 @@ namespace DralaDex
                                 }
                             }
                         }
-
-                        //获得照片压缩比
-                        long compress = Convert.ToInt64(xmlOper.XmlReader("CompressionRatio").Trim());
-
-                        //生成照片宽度
-                        int PicWidth = int.Parse(xmlOper.XmlReader("saveWidth").Trim());
-
-                        //生成照片高度
-                        int PicHeight = int.Parse(xmlOper.XmlReader("saveHeight").Trim());
-
-                        //保存为jpeg格式
-                        ImageCodecInfo encoderInfo = GetEncoderInfo("image/jpeg");
-
-                        System.Drawing.Imaging.Encoder myEncoder = System.Drawing.Imaging.Encoder.Quality;
-                        EncoderParameters myEncoderParameters = new EncoderParameters(1);
-                        EncoderParameter myEncoderParameter = new EncoderParameter(myEncoder, compress);
-                        myEncoderParameters.Param[0] = myEncoderParameter;
 
                         //先删除现有的照片路径地址
                         iObj.Delete(tb_code.Text.Trim().ToUpper());
@@ -348,6 +349,7 @@ namespace DralaDex
                     // Unmatched resolution or tray names are only skipped.
                     if (!isFindPaper)
                     {
+                        o_img.Dispose();
                         MessageBox.Show("错误1022：打印纸张设置错误！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         return;
                     }

@@ -489,15 +489,21 @@ namespace DralaDex
                         //先将文件保存
                         CIndexOperation index = new CIndexOperation(CStaticObject.IndexHashtable, String.Empty);
                         EnableUpload(false, false);
-                        bool Ret = UploadToAllatro(tb_name.Text.Trim(), tb_code.Text.Trim(), true, index, null);
-                        if (Ret)
+                        try
                         {
-                            if (dataGridView1.DataSource != null && dataGridView1.Rows.Count > 0)
+                            bool Ret = UploadToAllatro(tb_name.Text.Trim(), tb_code.Text.Trim(), true, index, null);
+                            if (Ret)
                             {
-                                dataGridView1.CurrentRow.DefaultCellStyle.BackColor = Color.FromArgb(227, 253, 198);
+                                if (dataGridView1.DataSource != null && dataGridView1.Rows.Count > 0)
+                                {
+                                    dataGridView1.CurrentRow.DefaultCellStyle.BackColor = Color.FromArgb(227, 253, 198);
+                                }
                             }
                         }
-                        EnableUpload(true, false);
+                        finally
+                        {
+                            EnableUpload(true, false);
+                        }
                     }
                 }
             }
@@ -803,7 +809,7 @@ namespace DralaDex
                                     if (dataGridView1.Rows[i].Cells[Name].Value.ToString() != String.Empty && dataGridView1.Rows[i].Cells[Code].Value.ToString() != String.Empty)
                                     {
                                         dataGridView1.ClearSelection();
-                                        dataGridView1.FirstDisplayedScrollingRowIndex = dataGridView1.CurrentRow.Index;
+                                        dataGridView1.FirstDisplayedScrollingRowIndex = i;
                                         dataGridView1.Rows[i].Selected = true;
                                         dataGridView1.CurrentCell = dataGridView1.Rows[i].Cells[1];
                                         System.Windows.Forms.Application.DoEvents();

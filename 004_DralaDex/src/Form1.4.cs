@@ -286,6 +286,7 @@ namespace DralaDex
                 {
                     Frm_message theSearchMess = new Frm_message("未找到相关数据", this.Left + 680, this.Top + 410);
                     theSearchMess.ShowDialog();
+                    theSearchMess.Dispose();
                     tb_tableSearch.Text = string.Empty;
                     tb_tableSearch.Focus();
                 }

@@ -384,7 +384,10 @@ namespace DralaDex
 												new Point(p+1, sender.Height),
 												new Point(0, sender.Height-p-1)
 											}, (float)pl);
+            System.Drawing.Region oldRegion = sender.Region;
             sender.Region = new System.Drawing.Region(objRoundRectPath);
+            objRoundRectPath.Dispose();
+            if (oldRegion != null) oldRegion.Dispose();
         }
 
 

@@ -481,6 +481,7 @@ namespace DralaDex
                 Frm_Quxian frm = new Frm_Quxian(this, PhotoColor, isParam);
                 if (frm.ShowDialog() == DialogResult.OK)
                 {
+                    PhotoColor.Dispose();
                     if (isParam || frm.IsAccAll)
                     {
                         for (int i = 0; i < 12; i++)
@@ -504,6 +505,7 @@ namespace DralaDex
                     pb_MainShow.Refresh();
                     GetPicSize(0);
                 }
+                frm.Dispose();
             }
         }
         #endregion
@@ -536,6 +538,7 @@ namespace DralaDex
                     mid = 95;
                     mWidth = 117;
                     CImage.GetSize(mid, mWidth, Pics[i].Width, Pics[i].Height, ref mid, ref mWidth);
+                    if (PicBoxs[i].Image != null) PicBoxs[i].Image.Dispose();
                     PicBoxs[i].Image = Pics[i].GetThumbnailImage(mid, mWidth, new Image.GetThumbnailImageAbort(ThumbnailCallback), IntPtr.Zero);
 
                     if (PicBoxs[i].BorderStyle == BorderStyle.Fixed3D)
