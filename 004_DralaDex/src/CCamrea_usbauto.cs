@@ -128,7 +128,7 @@ namespace DralaDex
             mTop = top;
         }
         /// <summary>
-        /// Guards against connecting twice; it is cleared only by Stop.
+        /// Guards against connecting twice; it is cleared by Stop and by a Start that fails.
         /// </summary>
         private bool bWorkStart = false;
         public bool Start()
@@ -144,7 +144,7 @@ namespace DralaDex
             // restored and preview settings are left as before.
             if (hWndC.ToInt32() != 0)
             {
-                return SendMessage(hWndC, WM_CAP_DRIVER_CONNECT, 0, 0);
+                return bWorkStart = SendMessage(hWndC, WM_CAP_DRIVER_CONNECT, 0, 0);
             }
             else
             {
@@ -171,10 +171,10 @@ namespace DralaDex
                     SendMessage(hWndC, WM_CAP_SET_PREVIEWRATE, 66, 0);
                     SendMessage(hWndC, WM_CAP_SET_OVERLAY, 1, 0);
                     SendMessage(hWndC, WM_CAP_SET_PREVIEW, 1, 0);
-                    return bl;
+                    return bWorkStart = bl;
                 }
                 else
-                    return false;
+                    return bWorkStart = false;
             }
 
 
@@ -188,10 +188,10 @@ namespace DralaDex
 
         public void GrabImage(string path)
         {
-            // The ANSI copy of the path is allocated in unmanaged memory and is not freed here.
             IntPtr hptr = System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(path);
             // The whole pointer is passed, so this works in a 64-bit process too.
             SendMessage(hWndC, WM_CAP_FILE_SAVEDIB, 0, hptr);
+            System.Runtime.InteropServices.Marshal.FreeHGlobal(hptr);
         }
 
         public void VideoSource()

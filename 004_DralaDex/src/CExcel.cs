@@ -93,7 +93,7 @@ namespace DralaDex
                         // worksheet.
                         if (tableName.Trim().Substring(tableName.Trim().Length - 1, 1) != "$")
                         {
-                            tableName = tableName + "$";
+                            tableName = tableName.Trim() + "$";
                         }
                     }
                 }
@@ -174,8 +174,8 @@ namespace DralaDex
         /// <returns></returns> 
         public bool OutPutXls(string excelPath, System.Data.DataTable dt, string excelTableName)
         {
-            // A failure under Jet retries the whole export under ACE, so rows written before the
-            // failure may be inserted twice.
+            // ACE is tried when Jet cannot open the workbook; a failed insert is not retried, so no
+            // row is written twice.
             bool result = false;
             try
             {
@@ -241,7 +241,14 @@ namespace DralaDex
                             // with leading or trailing spaces will not be found in the row.
                             p.Value = dr[p.ParameterName].ToString();
                         }
-                        cmd.ExecuteNonQuery();
+                        try
+                        {
+                            cmd.ExecuteNonQuery();
+                        }
+                        catch
+                        {
+                            return false;
+                        }
                     }
                 }
                 conn.Close();
@@ -258,8 +265,8 @@ namespace DralaDex
         /// <returns></returns> 
         public int ModiXls(string excelPath, string column, string excelTableName)
         {
-            // Returns the number of columns added; 0 means both providers failed on the first
-            // column.
+            // Returns the number of columns added; ACE is tried only when Jet cannot open the
+            // workbook.
             int res = 0;
             try
             {
@@ -303,9 +310,16 @@ namespace DralaDex
                     foreach (string item in column_s)
                     {
                         cmd.CommandText = "alter table [" + excelTableName.Replace("]", "") + "$] add [" + item.Replace("]", "") + "] varchar(255)";
-                        // A failure stops the loop, so columns before it stay added and the
-                        // fallback provider will retry them all.
-                        cmd.ExecuteNonQuery();
+                        // A failure stops the loop; the columns before it stay added and are
+                        // counted.
+                        try
+                        {
+                            cmd.ExecuteNonQuery();
+                        }
+                        catch
+                        {
+                            break;
+                        }
                         suc = suc + 1;
                     }
                 }

@@ -99,6 +99,7 @@ namespace DralaDex
                             g.DrawImage(img, new Rectangle((int)((pb_MainShow.Width - drawWidth) / 2d), 0, (int)drawWidth, pb_MainShow.Height), 0, 0, img.Width, img.Height, GraphicsUnit.Pixel);
                         }
                     }
+                    g.Dispose();
                 }
             }
             // bl is PrintHeight / PrintWidth. Every frame size uses it, so it must be set before
@@ -532,9 +533,12 @@ namespace DralaDex
             {
                 // The file is reread rather than using pb_MainShow.Image, because that holds only
                 // the reduced display copy.
+                // The copy is made while the stream is open; an image read from a stream needs it
+                // for as long as the image is used.
                 using (FileStream fs = new FileStream(Path, FileMode.Open, FileAccess.Read))
+                using (Image img = Image.FromStream(fs))
                 {
-                    source = Image.FromStream(fs);
+                    source = new Bitmap(img);
                 }
                 if (NowRect[0] >= 0 && source != null && pb_MainShow.Image != null)
                 {
@@ -653,12 +657,14 @@ namespace DralaDex
                         }
                         // ThePhoto is handed to the caller and is not disposed here.
                         ThePhoto = new Bitmap(outWidth, outHeight);
-                        Graphics g = Graphics.FromImage(ThePhoto);
-                        g.InterpolationMode = InterpolationMode.HighQualityBicubic;
-                        g.PixelOffsetMode = PixelOffsetMode.HighQuality;
-                        g.SmoothingMode = SmoothingMode.HighQuality;
-                        g.CompositingQuality = CompositingQuality.HighQuality;
-                        g.DrawImage(source, new Rectangle(0, 0, outWidth, outHeight), cropX1, cropY1, cropX2 - cropX1, cropY2 - cropY1, GraphicsUnit.Pixel);
+                        using (Graphics g = Graphics.FromImage(ThePhoto))
+                        {
+                            g.InterpolationMode = InterpolationMode.HighQualityBicubic;
+                            g.PixelOffsetMode = PixelOffsetMode.HighQuality;
+                            g.SmoothingMode = SmoothingMode.HighQuality;
+                            g.CompositingQuality = CompositingQuality.HighQuality;
+                            g.DrawImage(source, new Rectangle(0, 0, outWidth, outHeight), cropX1, cropY1, cropX2 - cropX1, cropY2 - cropY1, GraphicsUnit.Pixel);
+                        }
                         pb_MainShow.Refresh();
 
                         // config.ini is rewritten with every line except "crop", and the line is

@@ -258,21 +258,37 @@ namespace Tests.Print
         }
 
         [Fact]
-        public void PrintSelect_ListsDateFoldersByTheirOwnNames()
+        public void PrintSelect_ListsDateFoldersByTheirOwnNames_AndATileForAPhotoOpenElsewhere()
         {
             string dir = Path.Combine(Path.GetTempPath(), "print_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(dir, "2026"));
             Directory.CreateDirectory(Path.Combine(dir, "原始"));
+            string photo = Path.Combine(dir, "2026", "C001_李.jpg");
+            using (Bitmap bmp = Solid(Color.Red))
+            {
+                bmp.Save(photo, ImageFormat.Jpeg);
+            }
+            CXmlOperation xml = new CXmlOperation();
+            string savePath = xml.XmlReader("DefaultSavePath");
+            xml.XmlWriter("DefaultSavePath", dir);
             try
             {
                 using (Frm_PrintSelect f = new Frm_PrintSelect())
+                using (new FileStream(photo, FileMode.Open, FileAccess.Read, FileShare.Read))
                 {
                     object dirs = typeof(Frm_PrintSelect).GetMethod("GetDirs", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { dir });
                     Assert.Equal(new[] { "2026" }, (System.Collections.Generic.List<string>)dirs);
+
+                    typeof(Frm_PrintSelect).GetMethod("initPic", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { 2026, 0, 0 });
+                    Control tile = ((Panel)typeof(Frm_PrintSelect).GetField("panel1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)).Controls[0];
+                    Assert.Equal("李", tile.Controls.Find("lb_txt", true)[0].Text);
+                    Image thumb = ((PictureBox)tile.Controls.Find("pb_photo", true)[0]).Image;
+                    Assert.Equal(new Size(83, 117), thumb.Size);
                 }
             }
             finally
             {
+                xml.XmlWriter("DefaultSavePath", savePath);
                 Directory.Delete(dir, true);
             }
         }

@@ -185,21 +185,23 @@ namespace DralaDex.selfCtrl
             // button uses.
             if (theText != "")
             {
-                Font wordfont = new Font(this.Font.FontFamily.Name, this.Font.Size, this.Font.Style);
-                // Measures with a 1000 px wrap width so the caption can be centred; e.g. width
-                // 150, text 60 wide gives x = 45.
-                SizeF wh = e.Graphics.MeasureString(theText, wordfont, 1000);
-                int x = (int)((this.Width - wh.Width) / 2);
-                int y = (int)((this.Height - wh.Height) / 2);
-                if (this.Enabled)
+                using (Font wordfont = new Font(this.Font.FontFamily.Name, this.Font.Size, this.Font.Style))
                 {
-                    // The 2 px downward offset is applied to both colours so enabled and disabled
-                    // text sit in the same place.
-                    e.Graphics.DrawString(theText, wordfont, new SolidBrush(this.ForeColor), x, y + 2);
-                }
-                else
-                {
-                    e.Graphics.DrawString(theText, wordfont, new SolidBrush(color_enabled), x, y + 2);
+                    // Measures with a 1000 px wrap width so the caption can be centred; e.g. width
+                    // 150, text 60 wide gives x = 45.
+                    SizeF wh = e.Graphics.MeasureString(theText, wordfont, 1000);
+                    int x = (int)((this.Width - wh.Width) / 2);
+                    int y = (int)((this.Height - wh.Height) / 2);
+                    if (this.Enabled)
+                    {
+                        // The 2 px downward offset is applied to both colours so enabled and disabled
+                        // text sit in the same place.
+                        using (SolidBrush brush = new SolidBrush(this.ForeColor)) e.Graphics.DrawString(theText, wordfont, brush, x, y + 2);
+                    }
+                    else
+                    {
+                        using (SolidBrush brush = new SolidBrush(color_enabled)) e.Graphics.DrawString(theText, wordfont, brush, x, y + 2);
+                    }
                 }
             }
         }

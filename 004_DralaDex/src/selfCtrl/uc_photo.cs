@@ -44,17 +44,19 @@ namespace DralaDex.selfCtrl
                 {
                     lb_txt.Text = tempArr[1].Trim();//将文件名的后缀前显示中文名称
                     //读取图片
-                    FileStream fs = new FileStream(Img_src, FileMode.Open);
+                    FileStream fs = new FileStream(Img_src, FileMode.Open, FileAccess.Read);
                     try
                     {
-                        Image image = Image.FromStream(fs);
-                        // These start at the tile's photo area, 95x117, and stay there if GetSize
-                        // leaves them unchanged.
-                        int orign_width = 95;
-                        int orign_height = 117;
+                        using (Image image = Image.FromStream(fs))
+                        {
+                            // These start at the tile's photo area, 95x117, and stay there if GetSize
+                            // leaves them unchanged.
+                            int orign_width = 95;
+                            int orign_height = 117;
 
-                        CImage.GetSize(95, 117, image.Width, image.Height, ref orign_width, ref orign_height);
-                        pb_photo.Image = Image.FromStream(fs).GetThumbnailImage(orign_width, orign_height, new Image.GetThumbnailImageAbort(ThumbnailCallback), new IntPtr());
+                            CImage.GetSize(95, 117, image.Width, image.Height, ref orign_width, ref orign_height);
+                            pb_photo.Image = image.GetThumbnailImage(orign_width, orign_height, new Image.GetThumbnailImageAbort(ThumbnailCallback), new IntPtr());
+                        }
                     }
                     finally
                     {
