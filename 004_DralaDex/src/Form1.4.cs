@@ -454,14 +454,20 @@ namespace DralaDex
                         {
                             CIndexOperation theIndex = new CIndexOperation(CStaticObject.IndexHashtable, string.Empty);
                             EnableUpload(false, false);
-                            if (UploadToAllatro(tb_name.Text.Trim(), tb_code.Text.Trim(), true, theIndex, null))
+                            try
                             {
-                                if (dataGridView1.DataSource != null && dataGridView1.Rows.Count > 0)
+                                if (UploadToAllatro(tb_name.Text.Trim(), tb_code.Text.Trim(), true, theIndex, null))
                                 {
-                                    dataGridView1.CurrentRow.DefaultCellStyle.BackColor = Color.FromArgb(227, 253, 198);
+                                    if (dataGridView1.DataSource != null && dataGridView1.Rows.Count > 0)
+                                    {
+                                        dataGridView1.CurrentRow.DefaultCellStyle.BackColor = Color.FromArgb(227, 253, 198);
+                                    }
                                 }
                             }
-                            EnableUpload(true, false);
+                            finally
+                            {
+                                EnableUpload(true, false);
+                            }
                         }
                     }
                 }
