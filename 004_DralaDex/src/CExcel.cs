@@ -174,8 +174,8 @@ namespace DralaDex
         /// <returns></returns> 
         public bool OutPutXls(string excelPath, System.Data.DataTable dt, string excelTableName)
         {
-            // ACE is tried when Jet cannot open the workbook; a failed insert is not retried, so no
-            // row is written twice.
+            // ACE is tried when Jet fails before any row is written (it cannot open the workbook);
+            // a failed insert gives false and is not retried, so no row is written twice.
             bool result = false;
             try
             {
@@ -265,8 +265,8 @@ namespace DralaDex
         /// <returns></returns> 
         public int ModiXls(string excelPath, string column, string excelTableName)
         {
-            // Returns the number of columns added; ACE is tried only when Jet cannot open the
-            // workbook.
+            // Returns the number of columns added, 0 when none was; ACE is tried only when Jet
+            // cannot open the workbook.
             int res = 0;
             try
             {
