@@ -120,8 +120,8 @@ namespace DralaDex
                             
                         }
 
-                        // The settings are read before the old photo is deleted, so a bad value leaves it in
-                        // place.
+                        // The settings are read before the old photo is deleted, so a bad value
+                        // leaves it in place.
                         //获得照片压缩比
                         long compress = Convert.ToInt64(xmlOper.XmlReader("CompressionRatio").Trim());
 
