@@ -105,69 +105,60 @@ namespace AxEosCtrlLib
 
         public virtual void UpdateProperty(EosCtrlLib._EdsPropertyID propertyID, string propertyCurrDesc)
         {
-            _DEosCtrlEvents_UpdatePropertyEvent _DEosCtrlEvents_UpdatePropertyEvent= new _DEosCtrlEvents_UpdatePropertyEvent(propertyID, propertyCurrDesc);
             // The parent is passed as sender, so handlers see the hosting control rather than this
             // multicaster.
-            this.parent.RaiseOnUpdateProperty(parent, _DEosCtrlEvents_UpdatePropertyEvent);
+            this.parent.RaiseOnUpdateProperty(parent, new _DEosCtrlEvents_UpdatePropertyEvent(propertyID, propertyCurrDesc));
         }
 
         public virtual void UpdatePropertyDesc(EosCtrlLib._EdsPropertyID propertyID, string propertyDesc, int propertyValue, bool bEnable)
         {
-            _DEosCtrlEvents_UpdatePropertyDescEvent _DEosCtrlEvents_UpdatePropertyDescEvent = new _DEosCtrlEvents_UpdatePropertyDescEvent(propertyID, propertyDesc, propertyValue, bEnable);
-            this.parent.RaiseOnUpdatePropertyDesc(parent, _DEosCtrlEvents_UpdatePropertyDescEvent);
+            this.parent.RaiseOnUpdatePropertyDesc(parent, new _DEosCtrlEvents_UpdatePropertyDescEvent(propertyID, propertyDesc, propertyValue, bEnable));
         }
 
         public virtual void NotifyCommand(string szCommand, ref object varParam)
         {
-            _DEosCtrlEvents_NotifyCommandEvent _DEosCtrlEvents_NotifyCommandEvent = new _DEosCtrlEvents_NotifyCommandEvent(szCommand, varParam);
-            this.parent.RaiseOnNotifyCommand(parent, _DEosCtrlEvents_NotifyCommandEvent);
+            _DEosCtrlEvents_NotifyCommandEvent e = new _DEosCtrlEvents_NotifyCommandEvent(szCommand, varParam);
+            this.parent.RaiseOnNotifyCommand(parent, e);
             // Handlers may replace e.varParam, and copying it back into the ref parameter is the
             // only way that value reaches the component. Without this line, any result a handler
             // sets is lost.
-            varParam = _DEosCtrlEvents_NotifyCommandEvent.varParam;
+            varParam = e.varParam;
         }
 
         public virtual void UpdateCropRect(int x, int y, int width, int height)
         {
-            _DEosCtrlEvents_UpdateCropRectEvent _DEosCtrlEvents_UpdateCropRectEvent = new _DEosCtrlEvents_UpdateCropRectEvent(x, y, width, height);
-            this.parent.RaiseOnUpdateCropRect(parent, _DEosCtrlEvents_UpdateCropRectEvent);
+            this.parent.RaiseOnUpdateCropRect(parent, new _DEosCtrlEvents_UpdateCropRectEvent(x, y, width, height));
         }
 
         public virtual void UpdateVideoFrame(int pData, int nWidth, int nHeight, int nSize)
         {
-            _DEosCtrlEvents_UpdateVideoFrameEvent _DEosCtrlEvents_UpdateVideoFrameEvent = new _DEosCtrlEvents_UpdateVideoFrameEvent(pData, nWidth, nHeight, nSize);
-            this.parent.RaiseOnUpdateVideoFrame(parent, _DEosCtrlEvents_UpdateVideoFrameEvent);
+            this.parent.RaiseOnUpdateVideoFrame(parent, new _DEosCtrlEvents_UpdateVideoFrameEvent(pData, nWidth, nHeight, nSize));
         }
 
         public virtual void MouseDown(short button, short shift, int x, int y)
         {
-            _DEosCtrlEvents_MouseDownEvent _DEosCtrlEvents_MouseDownEvent = new _DEosCtrlEvents_MouseDownEvent(button, shift, x, y);
-            this.parent.RaiseOnMouseDownEvent(parent, _DEosCtrlEvents_MouseDownEvent);
+            this.parent.RaiseOnMouseDownEvent(parent, new _DEosCtrlEvents_MouseDownEvent(button, shift, x, y));
         }
 
         public virtual void MouseUp(short button, short shift, int x, int y)
         {
-            _DEosCtrlEvents_MouseUpEvent _DEosCtrlEvents_MouseUpEvent = new _DEosCtrlEvents_MouseUpEvent(button, shift, x, y);
-            this.parent.RaiseOnMouseUpEvent(parent, _DEosCtrlEvents_MouseUpEvent);
+            this.parent.RaiseOnMouseUpEvent(parent, new _DEosCtrlEvents_MouseUpEvent(button, shift, x, y));
         }
 
         public virtual void MouseMove(short button, short shift, int x, int y)
         {
-            _DEosCtrlEvents_MouseMoveEvent _DEosCtrlEvents_MouseMoveEvent = new _DEosCtrlEvents_MouseMoveEvent(button, shift, x, y);
-            this.parent.RaiseOnMouseMoveEvent(parent, _DEosCtrlEvents_MouseMoveEvent);
+            this.parent.RaiseOnMouseMoveEvent(parent, new _DEosCtrlEvents_MouseMoveEvent(button, shift, x, y));
         }
 
         public virtual void DblClick()
         {
             // DblClick carries no data, so an empty EventArgs is enough.
-            System.EventArgs e = new System.EventArgs();
-            this.parent.RaiseOnDblClick(parent, e);
+            this.parent.RaiseOnDblClick(parent, new System.EventArgs());
         }
 
         public virtual void OnDraw(int pDC)
         {
-            _DEosCtrlEvents_OnDrawEvent _DEosCtrlEvents_OnDrawEvent = new _DEosCtrlEvents_OnDrawEvent(pDC);
-            this.parent.RaiseOnOnDraw(parent, _DEosCtrlEvents_OnDrawEvent);
+            this.parent.RaiseOnOnDraw(parent, new _DEosCtrlEvents_OnDrawEvent(pDC));
         }
     }
 
