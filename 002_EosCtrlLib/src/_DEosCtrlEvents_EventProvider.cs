@@ -34,20 +34,20 @@ namespace EosCtrlLib
 		/// </summary>
 		public int m_dwCookie;
 
-		public void UpdateProperty ([In] _EdsPropertyID propertyId, [MarshalAs(UnmanagedType.BStr)] [In] string propNum)
-		{ if (m_UpdatePropertyDelegate != null) m_UpdatePropertyDelegate(propertyId,propNum); }
-		public void UpdatePropertyDesc ([In] _EdsPropertyID propertyId, [MarshalAs(UnmanagedType.BStr)] [In] string propNum, [In] int index, [In] bool send)
-		{ if (m_UpdatePropertyDescDelegate != null) m_UpdatePropertyDescDelegate(propertyId,propNum,index,send); }
+		public void UpdateProperty ([In] _EdsPropertyID propertyID, [MarshalAs(UnmanagedType.BStr)] [In] string propertyCurrDesc)
+		{ if (m_UpdatePropertyDelegate != null) m_UpdatePropertyDelegate(propertyID,propertyCurrDesc); }
+		public void UpdatePropertyDesc ([In] _EdsPropertyID propertyID, [MarshalAs(UnmanagedType.BStr)] [In] string propertyDesc, [In] int propertyValue, [In] bool bEnable)
+		{ if (m_UpdatePropertyDescDelegate != null) m_UpdatePropertyDescDelegate(propertyID,propertyDesc,propertyValue,bEnable); }
 		/// <summary>
 		/// The value is passed by reference, so whatever the handler assigns to it is marshalled
 		/// back to the component.
 		/// </summary>
-		public void NotifyCommand ([MarshalAs(UnmanagedType.BStr)] [In] string command, [MarshalAs(UnmanagedType.Struct)] [In] ref object value)
-		{ if (m_NotifyCommandDelegate != null) m_NotifyCommandDelegate(command,ref value); }
-		public void UpdateCropRect ([In] int x, [In] int y, [In] int cx, [In] int cy)
-		{ if (m_UpdateCropRectDelegate != null) m_UpdateCropRectDelegate(x,y,cx,cy); }
-		public void UpdateVideoFrame ([In] int x, [In] int y, [In] int width, [In] int height)
-		{ if (m_UpdateVideoFrameDelegate != null) m_UpdateVideoFrameDelegate(x,y,width,height); }
+		public void NotifyCommand ([MarshalAs(UnmanagedType.BStr)] [In] string szCommand, [MarshalAs(UnmanagedType.Struct)] [In] ref object varParam)
+		{ if (m_NotifyCommandDelegate != null) m_NotifyCommandDelegate(szCommand,ref varParam); }
+		public void UpdateCropRect ([In] int x, [In] int y, [In] int width, [In] int height)
+		{ if (m_UpdateCropRectDelegate != null) m_UpdateCropRectDelegate(x,y,width,height); }
+		public void UpdateVideoFrame ([In] int pData, [In] int nWidth, [In] int nHeight, [In] int nSize)
+		{ if (m_UpdateVideoFrameDelegate != null) m_UpdateVideoFrameDelegate(pData,nWidth,nHeight,nSize); }
 		public void MouseDown ([In] short button, [In] short shift, [In] int x, [In] int y)
 		{ if (m_MouseDownDelegate != null) m_MouseDownDelegate(button,shift,x,y); }
 		public void MouseUp ([In] short button, [In] short shift, [In] int x, [In] int y)
@@ -56,8 +56,8 @@ namespace EosCtrlLib
 		{ if (m_MouseMoveDelegate != null) m_MouseMoveDelegate(button,shift,x,y); }
 		public void DblClick ()
 		{ if (m_DblClickDelegate != null) m_DblClickDelegate(); }
-		public void OnDraw ([In] int reason)
-		{ if (m_OnDrawDelegate != null) m_OnDrawDelegate(reason); }
+		public void OnDraw ([In] int pDC)
+		{ if (m_OnDrawDelegate != null) m_OnDrawDelegate(pDC); }
 
 		internal _DEosCtrlEvents_SinkHelper()
 		{
@@ -75,7 +75,7 @@ namespace EosCtrlLib
 		}
 	}
 
-	internal sealed partial class _DEosCtrlEvents_EventProvider : _DEosCtrlEvents_Event,IDisposable
+	internal sealed class _DEosCtrlEvents_EventProvider : _DEosCtrlEvents_Event,IDisposable
 	{
 		/// <summary>
 		/// Source of the component's events. Connecting is lazy: the connection point is looked up
@@ -91,14 +91,14 @@ namespace EosCtrlLib
 		/// </summary>
 		private void Init()
 		{
-			System.Runtime.InteropServices.ComTypes.IConnectionPoint tmp = null;
+			System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = null;
 			// The GUID passed to FindConnectionPoint, which selects the connection point of the
 			// component's event interface.
-			Guid tmp_guid = new Guid(new byte[] { 0x44, 0x49, 0x70, 0xbb, 0xcf, 0x20, 0x7f, 0x42, 0xa9, 0x2d, 0xb8, 0x6c, 0x52, 0x0d, 0xd9, 0x01 });
+			Guid eventsGuid = typeof(_DEosCtrlEvents).GUID;
 			// A failed lookup surfaces as an exception. In that case m_ConnectionPoint stays null
 			// and the add throws before any sink is advised.
-			m_ConnectionPointContainer.FindConnectionPoint(ref tmp_guid,out tmp);
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tmp;
+			m_ConnectionPointContainer.FindConnectionPoint(ref eventsGuid,out connectionPoint);
+			m_ConnectionPoint = connectionPoint;
 			m_aEventSinkHelpers = new ArrayList();
 		}
 
@@ -117,16 +117,16 @@ namespace EosCtrlLib
 					// This is the first subscriber, or the first one after everything was removed,
 					// so connect again.
 					if (m_ConnectionPoint == null) Init();
-					_DEosCtrlEvents_SinkHelper tmp = new _DEosCtrlEvents_SinkHelper();
+					_DEosCtrlEvents_SinkHelper sink = new _DEosCtrlEvents_SinkHelper();
 					int cookie = 0;
 					// Each handler gets its own sink and cookie. Adding the same delegate twice
 					// advises two sinks, and it is then invoked twice per event.
-					m_ConnectionPoint.Advise(tmp,out cookie);
-					tmp.m_dwCookie = cookie;
-					tmp.m_UpdatePropertyDelegate = value;
+					m_ConnectionPoint.Advise(sink,out cookie);
+					sink.m_dwCookie = cookie;
+					sink.m_UpdatePropertyDelegate = value;
 					// The sink is added to the list only after Advise succeeds, so every listed
 					// sink has a valid cookie.
-					m_aEventSinkHelpers.Add(tmp);
+					m_aEventSinkHelpers.Add(sink);
 				}
 			}
 			remove
@@ -141,15 +141,15 @@ namespace EosCtrlLib
 					int count = m_aEventSinkHelpers.Count;
 					for (int i = 0 ; i < count ; i++)
 					{
-						_DEosCtrlEvents_SinkHelper tmp = (_DEosCtrlEvents_SinkHelper)m_aEventSinkHelpers[i];
+						_DEosCtrlEvents_SinkHelper sink = (_DEosCtrlEvents_SinkHelper)m_aEventSinkHelpers[i];
 						// Delegate equality compares target and method, so an equal delegate
 						// instance removes the subscription even if it is a different object.
-						if (tmp.m_UpdatePropertyDelegate != null && tmp.m_UpdatePropertyDelegate.Equals(value))
+						if (sink.m_UpdatePropertyDelegate != null && sink.m_UpdatePropertyDelegate.Equals(value))
 						{
 							// The sink leaves the list before Unadvise. If Unadvise throws, the
 							// sink is already removed, and its cookie is lost with it.
 							m_aEventSinkHelpers.RemoveAt(i);
-							m_ConnectionPoint.Unadvise(tmp.m_dwCookie);
+							m_ConnectionPoint.Unadvise(sink.m_dwCookie);
 							// With no sinks left, the connection point is released and both fields
 							// are reset. The next add will then call Init again.
 							if (count == 1)
@@ -174,12 +174,12 @@ namespace EosCtrlLib
 				lock (this)
 				{
 					if (m_ConnectionPoint == null) Init();
-					_DEosCtrlEvents_SinkHelper tmp = new _DEosCtrlEvents_SinkHelper();
+					_DEosCtrlEvents_SinkHelper sink = new _DEosCtrlEvents_SinkHelper();
 					int cookie = 0;
-					m_ConnectionPoint.Advise(tmp,out cookie);
-					tmp.m_dwCookie = cookie;
-					tmp.m_UpdatePropertyDescDelegate = value;
-					m_aEventSinkHelpers.Add(tmp);
+					m_ConnectionPoint.Advise(sink,out cookie);
+					sink.m_dwCookie = cookie;
+					sink.m_UpdatePropertyDescDelegate = value;
+					m_aEventSinkHelpers.Add(sink);
 				}
 			}
 			remove
@@ -190,11 +190,11 @@ namespace EosCtrlLib
 					int count = m_aEventSinkHelpers.Count;
 					for (int i = 0 ; i < count ; i++)
 					{
-						_DEosCtrlEvents_SinkHelper tmp = (_DEosCtrlEvents_SinkHelper)m_aEventSinkHelpers[i];
-						if (tmp.m_UpdatePropertyDescDelegate != null && tmp.m_UpdatePropertyDescDelegate.Equals(value))
+						_DEosCtrlEvents_SinkHelper sink = (_DEosCtrlEvents_SinkHelper)m_aEventSinkHelpers[i];
+						if (sink.m_UpdatePropertyDescDelegate != null && sink.m_UpdatePropertyDescDelegate.Equals(value))
 						{
 							m_aEventSinkHelpers.RemoveAt(i);
-							m_ConnectionPoint.Unadvise(tmp.m_dwCookie);
+							m_ConnectionPoint.Unadvise(sink.m_dwCookie);
 							if (count == 1)
 							{
 								Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -215,12 +215,12 @@ namespace EosCtrlLib
 				lock (this)
 				{
 					if (m_ConnectionPoint == null) Init();
-					_DEosCtrlEvents_SinkHelper tmp = new _DEosCtrlEvents_SinkHelper();
+					_DEosCtrlEvents_SinkHelper sink = new _DEosCtrlEvents_SinkHelper();
 					int cookie = 0;
-					m_ConnectionPoint.Advise(tmp,out cookie);
-					tmp.m_dwCookie = cookie;
-					tmp.m_NotifyCommandDelegate = value;
-					m_aEventSinkHelpers.Add(tmp);
+					m_ConnectionPoint.Advise(sink,out cookie);
+					sink.m_dwCookie = cookie;
+					sink.m_NotifyCommandDelegate = value;
+					m_aEventSinkHelpers.Add(sink);
 				}
 			}
 			remove
@@ -231,11 +231,11 @@ namespace EosCtrlLib
 					int count = m_aEventSinkHelpers.Count;
 					for (int i = 0 ; i < count ; i++)
 					{
-						_DEosCtrlEvents_SinkHelper tmp = (_DEosCtrlEvents_SinkHelper)m_aEventSinkHelpers[i];
-						if (tmp.m_NotifyCommandDelegate != null && tmp.m_NotifyCommandDelegate.Equals(value))
+						_DEosCtrlEvents_SinkHelper sink = (_DEosCtrlEvents_SinkHelper)m_aEventSinkHelpers[i];
+						if (sink.m_NotifyCommandDelegate != null && sink.m_NotifyCommandDelegate.Equals(value))
 						{
 							m_aEventSinkHelpers.RemoveAt(i);
-							m_ConnectionPoint.Unadvise(tmp.m_dwCookie);
+							m_ConnectionPoint.Unadvise(sink.m_dwCookie);
 							if (count == 1)
 							{
 								Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -256,12 +256,12 @@ namespace EosCtrlLib
 				lock (this)
 				{
 					if (m_ConnectionPoint == null) Init();
-					_DEosCtrlEvents_SinkHelper tmp = new _DEosCtrlEvents_SinkHelper();
+					_DEosCtrlEvents_SinkHelper sink = new _DEosCtrlEvents_SinkHelper();
 					int cookie = 0;
-					m_ConnectionPoint.Advise(tmp,out cookie);
-					tmp.m_dwCookie = cookie;
-					tmp.m_UpdateCropRectDelegate = value;
-					m_aEventSinkHelpers.Add(tmp);
+					m_ConnectionPoint.Advise(sink,out cookie);
+					sink.m_dwCookie = cookie;
+					sink.m_UpdateCropRectDelegate = value;
+					m_aEventSinkHelpers.Add(sink);
 				}
 			}
 			remove
@@ -272,11 +272,11 @@ namespace EosCtrlLib
 					int count = m_aEventSinkHelpers.Count;
 					for (int i = 0 ; i < count ; i++)
 					{
-						_DEosCtrlEvents_SinkHelper tmp = (_DEosCtrlEvents_SinkHelper)m_aEventSinkHelpers[i];
-						if (tmp.m_UpdateCropRectDelegate != null && tmp.m_UpdateCropRectDelegate.Equals(value))
+						_DEosCtrlEvents_SinkHelper sink = (_DEosCtrlEvents_SinkHelper)m_aEventSinkHelpers[i];
+						if (sink.m_UpdateCropRectDelegate != null && sink.m_UpdateCropRectDelegate.Equals(value))
 						{
 							m_aEventSinkHelpers.RemoveAt(i);
-							m_ConnectionPoint.Unadvise(tmp.m_dwCookie);
+							m_ConnectionPoint.Unadvise(sink.m_dwCookie);
 							if (count == 1)
 							{
 								Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -297,12 +297,12 @@ namespace EosCtrlLib
 				lock (this)
 				{
 					if (m_ConnectionPoint == null) Init();
-					_DEosCtrlEvents_SinkHelper tmp = new _DEosCtrlEvents_SinkHelper();
+					_DEosCtrlEvents_SinkHelper sink = new _DEosCtrlEvents_SinkHelper();
 					int cookie = 0;
-					m_ConnectionPoint.Advise(tmp,out cookie);
-					tmp.m_dwCookie = cookie;
-					tmp.m_UpdateVideoFrameDelegate = value;
-					m_aEventSinkHelpers.Add(tmp);
+					m_ConnectionPoint.Advise(sink,out cookie);
+					sink.m_dwCookie = cookie;
+					sink.m_UpdateVideoFrameDelegate = value;
+					m_aEventSinkHelpers.Add(sink);
 				}
 			}
 			remove
@@ -313,11 +313,11 @@ namespace EosCtrlLib
 					int count = m_aEventSinkHelpers.Count;
 					for (int i = 0 ; i < count ; i++)
 					{
-						_DEosCtrlEvents_SinkHelper tmp = (_DEosCtrlEvents_SinkHelper)m_aEventSinkHelpers[i];
-						if (tmp.m_UpdateVideoFrameDelegate != null && tmp.m_UpdateVideoFrameDelegate.Equals(value))
+						_DEosCtrlEvents_SinkHelper sink = (_DEosCtrlEvents_SinkHelper)m_aEventSinkHelpers[i];
+						if (sink.m_UpdateVideoFrameDelegate != null && sink.m_UpdateVideoFrameDelegate.Equals(value))
 						{
 							m_aEventSinkHelpers.RemoveAt(i);
-							m_ConnectionPoint.Unadvise(tmp.m_dwCookie);
+							m_ConnectionPoint.Unadvise(sink.m_dwCookie);
 							if (count == 1)
 							{
 								Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -338,12 +338,12 @@ namespace EosCtrlLib
 				lock (this)
 				{
 					if (m_ConnectionPoint == null) Init();
-					_DEosCtrlEvents_SinkHelper tmp = new _DEosCtrlEvents_SinkHelper();
+					_DEosCtrlEvents_SinkHelper sink = new _DEosCtrlEvents_SinkHelper();
 					int cookie = 0;
-					m_ConnectionPoint.Advise(tmp,out cookie);
-					tmp.m_dwCookie = cookie;
-					tmp.m_MouseDownDelegate = value;
-					m_aEventSinkHelpers.Add(tmp);
+					m_ConnectionPoint.Advise(sink,out cookie);
+					sink.m_dwCookie = cookie;
+					sink.m_MouseDownDelegate = value;
+					m_aEventSinkHelpers.Add(sink);
 				}
 			}
 			remove
@@ -354,11 +354,11 @@ namespace EosCtrlLib
 					int count = m_aEventSinkHelpers.Count;
 					for (int i = 0 ; i < count ; i++)
 					{
-						_DEosCtrlEvents_SinkHelper tmp = (_DEosCtrlEvents_SinkHelper)m_aEventSinkHelpers[i];
-						if (tmp.m_MouseDownDelegate != null && tmp.m_MouseDownDelegate.Equals(value))
+						_DEosCtrlEvents_SinkHelper sink = (_DEosCtrlEvents_SinkHelper)m_aEventSinkHelpers[i];
+						if (sink.m_MouseDownDelegate != null && sink.m_MouseDownDelegate.Equals(value))
 						{
 							m_aEventSinkHelpers.RemoveAt(i);
-							m_ConnectionPoint.Unadvise(tmp.m_dwCookie);
+							m_ConnectionPoint.Unadvise(sink.m_dwCookie);
 							if (count == 1)
 							{
 								Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -379,12 +379,12 @@ namespace EosCtrlLib
 				lock (this)
 				{
 					if (m_ConnectionPoint == null) Init();
-					_DEosCtrlEvents_SinkHelper tmp = new _DEosCtrlEvents_SinkHelper();
+					_DEosCtrlEvents_SinkHelper sink = new _DEosCtrlEvents_SinkHelper();
 					int cookie = 0;
-					m_ConnectionPoint.Advise(tmp,out cookie);
-					tmp.m_dwCookie = cookie;
-					tmp.m_MouseUpDelegate = value;
-					m_aEventSinkHelpers.Add(tmp);
+					m_ConnectionPoint.Advise(sink,out cookie);
+					sink.m_dwCookie = cookie;
+					sink.m_MouseUpDelegate = value;
+					m_aEventSinkHelpers.Add(sink);
 				}
 			}
 			remove
@@ -395,11 +395,11 @@ namespace EosCtrlLib
 					int count = m_aEventSinkHelpers.Count;
 					for (int i = 0 ; i < count ; i++)
 					{
-						_DEosCtrlEvents_SinkHelper tmp = (_DEosCtrlEvents_SinkHelper)m_aEventSinkHelpers[i];
-						if (tmp.m_MouseUpDelegate != null && tmp.m_MouseUpDelegate.Equals(value))
+						_DEosCtrlEvents_SinkHelper sink = (_DEosCtrlEvents_SinkHelper)m_aEventSinkHelpers[i];
+						if (sink.m_MouseUpDelegate != null && sink.m_MouseUpDelegate.Equals(value))
 						{
 							m_aEventSinkHelpers.RemoveAt(i);
-							m_ConnectionPoint.Unadvise(tmp.m_dwCookie);
+							m_ConnectionPoint.Unadvise(sink.m_dwCookie);
 							if (count == 1)
 							{
 								Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -420,12 +420,12 @@ namespace EosCtrlLib
 				lock (this)
 				{
 					if (m_ConnectionPoint == null) Init();
-					_DEosCtrlEvents_SinkHelper tmp = new _DEosCtrlEvents_SinkHelper();
+					_DEosCtrlEvents_SinkHelper sink = new _DEosCtrlEvents_SinkHelper();
 					int cookie = 0;
-					m_ConnectionPoint.Advise(tmp,out cookie);
-					tmp.m_dwCookie = cookie;
-					tmp.m_MouseMoveDelegate = value;
-					m_aEventSinkHelpers.Add(tmp);
+					m_ConnectionPoint.Advise(sink,out cookie);
+					sink.m_dwCookie = cookie;
+					sink.m_MouseMoveDelegate = value;
+					m_aEventSinkHelpers.Add(sink);
 				}
 			}
 			remove
@@ -436,11 +436,11 @@ namespace EosCtrlLib
 					int count = m_aEventSinkHelpers.Count;
 					for (int i = 0 ; i < count ; i++)
 					{
-						_DEosCtrlEvents_SinkHelper tmp = (_DEosCtrlEvents_SinkHelper)m_aEventSinkHelpers[i];
-						if (tmp.m_MouseMoveDelegate != null && tmp.m_MouseMoveDelegate.Equals(value))
+						_DEosCtrlEvents_SinkHelper sink = (_DEosCtrlEvents_SinkHelper)m_aEventSinkHelpers[i];
+						if (sink.m_MouseMoveDelegate != null && sink.m_MouseMoveDelegate.Equals(value))
 						{
 							m_aEventSinkHelpers.RemoveAt(i);
-							m_ConnectionPoint.Unadvise(tmp.m_dwCookie);
+							m_ConnectionPoint.Unadvise(sink.m_dwCookie);
 							if (count == 1)
 							{
 								Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -461,12 +461,12 @@ namespace EosCtrlLib
 				lock (this)
 				{
 					if (m_ConnectionPoint == null) Init();
-					_DEosCtrlEvents_SinkHelper tmp = new _DEosCtrlEvents_SinkHelper();
+					_DEosCtrlEvents_SinkHelper sink = new _DEosCtrlEvents_SinkHelper();
 					int cookie = 0;
-					m_ConnectionPoint.Advise(tmp,out cookie);
-					tmp.m_dwCookie = cookie;
-					tmp.m_DblClickDelegate = value;
-					m_aEventSinkHelpers.Add(tmp);
+					m_ConnectionPoint.Advise(sink,out cookie);
+					sink.m_dwCookie = cookie;
+					sink.m_DblClickDelegate = value;
+					m_aEventSinkHelpers.Add(sink);
 				}
 			}
 			remove
@@ -477,11 +477,11 @@ namespace EosCtrlLib
 					int count = m_aEventSinkHelpers.Count;
 					for (int i = 0 ; i < count ; i++)
 					{
-						_DEosCtrlEvents_SinkHelper tmp = (_DEosCtrlEvents_SinkHelper)m_aEventSinkHelpers[i];
-						if (tmp.m_DblClickDelegate != null && tmp.m_DblClickDelegate.Equals(value))
+						_DEosCtrlEvents_SinkHelper sink = (_DEosCtrlEvents_SinkHelper)m_aEventSinkHelpers[i];
+						if (sink.m_DblClickDelegate != null && sink.m_DblClickDelegate.Equals(value))
 						{
 							m_aEventSinkHelpers.RemoveAt(i);
-							m_ConnectionPoint.Unadvise(tmp.m_dwCookie);
+							m_ConnectionPoint.Unadvise(sink.m_dwCookie);
 							if (count == 1)
 							{
 								Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -502,12 +502,12 @@ namespace EosCtrlLib
 				lock (this)
 				{
 					if (m_ConnectionPoint == null) Init();
-					_DEosCtrlEvents_SinkHelper tmp = new _DEosCtrlEvents_SinkHelper();
+					_DEosCtrlEvents_SinkHelper sink = new _DEosCtrlEvents_SinkHelper();
 					int cookie = 0;
-					m_ConnectionPoint.Advise(tmp,out cookie);
-					tmp.m_dwCookie = cookie;
-					tmp.m_OnDrawDelegate = value;
-					m_aEventSinkHelpers.Add(tmp);
+					m_ConnectionPoint.Advise(sink,out cookie);
+					sink.m_dwCookie = cookie;
+					sink.m_OnDrawDelegate = value;
+					m_aEventSinkHelpers.Add(sink);
 				}
 			}
 			remove
@@ -518,11 +518,11 @@ namespace EosCtrlLib
 					int count = m_aEventSinkHelpers.Count;
 					for (int i = 0 ; i < count ; i++)
 					{
-						_DEosCtrlEvents_SinkHelper tmp = (_DEosCtrlEvents_SinkHelper)m_aEventSinkHelpers[i];
-						if (tmp.m_OnDrawDelegate != null && tmp.m_OnDrawDelegate.Equals(value))
+						_DEosCtrlEvents_SinkHelper sink = (_DEosCtrlEvents_SinkHelper)m_aEventSinkHelpers[i];
+						if (sink.m_OnDrawDelegate != null && sink.m_OnDrawDelegate.Equals(value))
 						{
 							m_aEventSinkHelpers.RemoveAt(i);
-							m_ConnectionPoint.Unadvise(tmp.m_dwCookie);
+							m_ConnectionPoint.Unadvise(sink.m_dwCookie);
 							if (count == 1)
 							{
 								Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -544,6 +544,37 @@ namespace EosCtrlLib
 		{
 			m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)ObjectWithConnectionPoint;
 		}
+
+		/// <summary>
+		/// Unadvises every sink still listed and releases the connection point. Dispose calls it
+		/// as this.Finalize(), so it is a plain method: C# lets no destructor be called that way,
+		/// and the GC does not call it.
+		/// </summary>
+		public void Finalize()
+		{
+			System.Threading.Monitor.Enter(this);
+			try
+			{
+				if (m_ConnectionPoint != null)
+				{
+					int count = m_aEventSinkHelpers.Count;
+					for (int i = 0; i < count; i++)
+					{
+						_DEosCtrlEvents_SinkHelper sink = (_DEosCtrlEvents_SinkHelper)m_aEventSinkHelpers[i];
+						m_ConnectionPoint.Unadvise(sink.m_dwCookie);
+					}
+					Marshal.ReleaseComObject(m_ConnectionPoint);
+				}
+			}
+			catch (Exception)
+			{
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit(this);
+			}
+		}
+
 public void Dispose()
 {
 this.Finalize();
