@@ -17,7 +17,6 @@ namespace update
 		private System.Windows.Forms.Panel panel_main;
 		private System.Windows.Forms.TextBox tb_logs;
 
-		#region A-H
 		#region 程序变量
 
 		private string Title
@@ -139,7 +138,6 @@ namespace update
 		/// 必需的设计器变量。
 		/// </summary>
 		private System.ComponentModel.IContainer components = null;
-		#endregion
 
 		public Main(string[] args)
 		{
@@ -190,33 +188,33 @@ namespace update
 							int sver2 = int.Parse(ver[1]);
 							int sver3 = int.Parse(ver[2]);
 							int sver4 = int.Parse(ver[3]);
-							bool nsnew = true;
+							bool isNew = true;
 							if(sver1 > nver1)
 							{
-								nsnew = false;
+								isNew = false;
 							}
 							else if(sver1 == nver1)
 							{
 								if(sver2 > nver2)
 								{
-									nsnew = false;
+									isNew = false;
 								}
 								else if(sver2 == nver2)
 								{
 									if(sver3 > nver3)
 									{
-										nsnew = false;
+										isNew = false;
 									}
 									else if(sver3 == nver3)
 									{
 										if(sver4 >= nver4)
 										{
-											nsnew = false;
+											isNew = false;
 										}
 									}
 								}
 							}
-							if(nsnew)
+							if(isNew)
 							{
 								NewVersion = nv;
 								res = nv + "\r\n-------------------------------------\r\n" + logs.ToString();
@@ -452,7 +450,7 @@ namespace update
 			lk_website.Left = lb_name.Left + lb_name.Width + 10;
 		}
 
-		private void lk_down_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
+		private void lk_website_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 		{
 			if (!string.IsNullOrEmpty(WebSite))
 			{
@@ -689,7 +687,7 @@ namespace update
 			this.lk_website.TabIndex = 15;
 			this.lk_website.TabStop = true;
 			this.lk_website.Text = "前去官网>>";
-			this.lk_website.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lk_down_LinkClicked);
+			this.lk_website.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lk_website_LinkClicked);
 			// 
 			// bOnlineUpdate
 			// 

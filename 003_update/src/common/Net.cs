@@ -223,7 +223,7 @@ namespace update.common
                         {
                             long totalDownloadedByte = 0;
                             byte[] by = new byte[1024];
-                            int osize = st.Read(by, 0, (int)by.Length);
+                            int osize = st.Read(by, 0, by.Length);
                             while (osize > 0)
                             {
                                 totalDownloadedByte = osize + totalDownloadedByte;
@@ -234,7 +234,7 @@ namespace update.common
                                 {
                                     pbar.Value = (int)(((float)totalDownloadedByte / (float)totalBytes) * 100);
                                 }
-                                osize = st.Read(by, 0, (int)by.Length);
+                                osize = st.Read(by, 0, by.Length);
                                 Application.DoEvents();
                             }
                         }
