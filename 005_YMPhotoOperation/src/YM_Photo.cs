@@ -29,8 +29,7 @@ namespace YM_PhotoOperation
         public void ScanClearBack(int leftX, int leftY, int rightX, int rightY, System.Drawing.Bitmap img, int low, int step, ProgressBar pbar, ToolStripProgressBar tpbar)
         {
             // Overload that uses white as the colour painted over the matched background.
-            Color c5 = System.Drawing.Color.FromArgb(255, 255, 255);
-            ScanClearBack(leftX, leftY, rightX, rightY, img, low, step, c5, pbar, tpbar);
+            ScanClearBack(leftX, leftY, rightX, rightY, img, low, step, System.Drawing.Color.FromArgb(255, 255, 255), pbar, tpbar);
         }
         /// <summary>
         /// Two seed pixels, the corner points at (leftX,leftY) and (rightX,rightY), define the
@@ -48,7 +47,7 @@ namespace YM_PhotoOperation
             if (rightY >= photo.Height) { rightY = photo.Height - 1; }
             // 根据被扫描道具的位置来确定
             // 动态数组：想记录扫描的结果
-            System.Collections.Generic.Dictionary<string, int> rectangle = new System.Collections.Generic.Dictionary<string, int>();
+            System.Collections.Generic.Dictionary<string, int> edges = new System.Collections.Generic.Dictionary<string, int>();
 
             // 横向扫描
             Color c1 = photo.GetPixel(leftX, leftY);
@@ -96,9 +95,9 @@ namespace YM_PhotoOperation
                     {
                         // The first edge pixel is stored as an "x_y" key, and the dictionary
                         // removes duplicates across passes. Its value is never used.
-                        if (!rectangle.ContainsKey(x + "_" + y))
+                        if (!edges.ContainsKey(x + "_" + y))
                         {
-                            rectangle.Add(x + "_" + y, 0);
+                            edges.Add(x + "_" + y, 0);
                         }
 
                         // After the first edge pixel, step-1 more pixels inward are still checked.
@@ -119,9 +118,9 @@ namespace YM_PhotoOperation
                             }
                             else
                             {
-                                if (!rectangle.ContainsKey(i + "_" + y))
+                                if (!edges.ContainsKey(i + "_" + y))
                                 {
-                                    rectangle.Add(i + "_" + y, 0);
+                                    edges.Add(i + "_" + y, 0);
                                 }
                             }
                         }
@@ -145,9 +144,9 @@ namespace YM_PhotoOperation
                     }
                     else
                     {
-                        if (!rectangle.ContainsKey(x + "_" + y))
+                        if (!edges.ContainsKey(x + "_" + y))
                         {
-                            rectangle.Add(x + "_" + y, 0);
+                            edges.Add(x + "_" + y, 0);
                         }
                         // The look-ahead moves toward the centre, so i counts down and stops at
                         // column 0.
@@ -165,9 +164,9 @@ namespace YM_PhotoOperation
                             }
                             else
                             {
-                                if (!rectangle.ContainsKey(i + "_" + y))
+                                if (!edges.ContainsKey(i + "_" + y))
                                 {
-                                    rectangle.Add(i + "_" + y, 0);
+                                    edges.Add(i + "_" + y, 0);
                                 }
                             }
                         }
@@ -205,9 +204,9 @@ namespace YM_PhotoOperation
                     }
                     else
                     {
-                        if (!rectangle.ContainsKey(x + "_" + y))
+                        if (!edges.ContainsKey(x + "_" + y))
                         {
-                            rectangle.Add(x + "_" + y, 0);
+                            edges.Add(x + "_" + y, 0);
                         }
                         // The downward look-ahead works like the horizontal one and is bounded by
                         // Height.
@@ -225,9 +224,9 @@ namespace YM_PhotoOperation
                             }
                             else
                             {
-                                if (!rectangle.ContainsKey(x + "_" + i))
+                                if (!edges.ContainsKey(x + "_" + i))
                                 {
-                                    rectangle.Add(x + "_" + i, 0);
+                                    edges.Add(x + "_" + i, 0);
                                 }
                             }
                         }
@@ -238,7 +237,7 @@ namespace YM_PhotoOperation
             }
 
             // 遍历字典列表
-            foreach (KeyValuePair<string, int> kvp in rectangle)
+            foreach (KeyValuePair<string, int> kvp in edges)
             {
                 // Keys are always built as x + "_" + y from non-negative ints, so splitting on '_'
                 // always gives two parts.
@@ -271,9 +270,9 @@ namespace YM_PhotoOperation
                             // Integer division truncates toward zero. Because the midpoint always
                             // lies between two values from 0 to 255, the clamps below never
                             // actually change anything.
-                            int p_R = (int)((c_R - color_R) / 2) + color_R;
-                            int p_G = (int)((c_G - color_G) / 2) + color_G;
-                            int p_B = (int)((c_B - color_B) / 2) + color_B;
+                            int p_R = (c_R - color_R) / 2 + color_R;
+                            int p_G = (c_G - color_G) / 2 + color_G;
+                            int p_B = (c_B - color_B) / 2 + color_B;
                             if (p_R < 0) { p_R = 0; }
                             if (p_G < 0) { p_G = 0; }
                             if (p_B < 0) { p_B = 0; }
@@ -309,9 +308,9 @@ namespace YM_PhotoOperation
                             int color_R = Convert.ToInt32(color.R);
                             int color_G = Convert.ToInt32(color.G);
                             int color_B = Convert.ToInt32(color.B);
-                            int p_R = (int)((c_R - color_R) / 2) + color_R;
-                            int p_G = (int)((c_G - color_G) / 2) + color_G;
-                            int p_B = (int)((c_B - color_B) / 2) + color_B;
+                            int p_R = (c_R - color_R) / 2 + color_R;
+                            int p_G = (c_G - color_G) / 2 + color_G;
+                            int p_B = (c_B - color_B) / 2 + color_B;
                             if (p_R < 0) { p_R = 0; }
                             if (p_G < 0) { p_G = 0; }
                             if (p_B < 0) { p_B = 0; }
@@ -672,7 +671,7 @@ namespace YM_PhotoOperation
             double var_Fx, var_Fy, var_Fz;
             if ((var_Y > 0.008856))
             {
-                var_Fy = System.Math.Pow((double)var_Y, 1.0 / 3.0);
+                var_Fy = System.Math.Pow(var_Y, 1.0 / 3.0);
                 L = 116 * (var_Fy) - 16;
                 // The 0.5 offset is added so that a later truncation to int rounds to the nearest
                 // value; a and b get the same offset.
@@ -687,13 +686,13 @@ namespace YM_PhotoOperation
             }
 
             if (var_X > 0.008856)
-                var_Fx = System.Math.Pow((double)var_X, 1.0 / 3.0);
+                var_Fx = System.Math.Pow(var_X, 1.0 / 3.0);
             else
                 var_Fx = 7.787 * (var_X) + 16.0 / 116;
 
 
             if (var_Z > 0.008856)
-                var_Fz = System.Math.Pow((double)var_Z, 1.0 / 3.0);
+                var_Fz = System.Math.Pow(var_Z, 1.0 / 3.0);
             else
                 var_Fz = 7.787 * (var_Z) + 16.0 / 116;
 
@@ -823,39 +822,39 @@ namespace YM_PhotoOperation
             // This expects L scaled from 0 to 255 and a, b offset by 128, the 8-bit Lab layout.
             // That is not the output of RGBtoLAB_CIE, so a round trip through both needs
             // rescaling.
-            double var_X = LAB[0];
-            double var_Y = LAB[1];
-            double var_Z = LAB[2];
-            var_X /= 2.55;
-            var_Y -= 128;
-            var_Z -= 128;
+            double var_L = LAB[0];
+            double var_a = LAB[1];
+            double var_b = LAB[2];
+            var_L /= 2.55;
+            var_a -= 128;
+            var_b -= 128;
 
-            double var_Fy = (var_X + 16) / 116;
-            double var_Fx = System.Math.Pow(var_Fy + var_Y / 500, 3);
-            double var_Fz = System.Math.Pow(var_Fy, 3);
-            double var_Fq = System.Math.Pow(var_Fy - var_Z / 200, 3);
+            double var_Fy = (var_L + 16) / 116;
+            double var_X = System.Math.Pow(var_Fy + var_a / 500, 3);
+            double var_Y = System.Math.Pow(var_Fy, 3);
+            double var_Z = System.Math.Pow(var_Fy - var_b / 200, 3);
 
 
             // This is the inverse sRGB matrix applied to the cubed f values, without dividing by
             // the white point, so results differ slightly from the reverse of the forward
             // conversion.
-            double var_R = 3.079978 * var_Fx - 1.53715 * var_Fz - 0.542555 * var_Fq;
-            double var_G = -0.921248 * var_Fx + 1.875992 * var_Fz + 0.045225 * var_Fq;
-            double var_B = 0.052891 * var_Fx - 0.204043 * var_Fz + 1.150671 * var_Fq;
+            double var_R = 3.079978 * var_X - 1.53715 * var_Y - 0.542555 * var_Z;
+            double var_G = -0.921248 * var_X + 1.875992 * var_Y + 0.045225 * var_Z;
+            double var_B = 0.052891 * var_X - 0.204043 * var_Y + 1.150671 * var_Z;
 
             // This reapplies the sRGB gamma, where 0.41667 ≈ 1/2.4.
             if (var_R > 0.00304)
-                var_R = 1.055 * (System.Math.Pow((double)var_R, 0.41667)) - 0.055;
+                var_R = 1.055 * (System.Math.Pow(var_R, 0.41667)) - 0.055;
             else
                 var_R = 12.92 * var_R;
 
             if (var_G > 0.00304)
-                var_G = 1.055 * (System.Math.Pow((double)var_G, 0.41667)) - 0.055;
+                var_G = 1.055 * (System.Math.Pow(var_G, 0.41667)) - 0.055;
             else
                 var_G = 12.92 * var_G;
 
             if (var_B > 0.00304)
-                var_B = 1.055 * (System.Math.Pow((double)var_B, 0.41667)) - 0.055;
+                var_B = 1.055 * (System.Math.Pow(var_B, 0.41667)) - 0.055;
             else
                 var_B = 12.92 * var_B;
 
