@@ -309,12 +309,12 @@ namespace DralaDex
             ClearBgAuto();
         }
 
-        private void linkLabel2_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        private void lk_handClear_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            ClearBgHead();
+            ClearBgHand();
         }
 
-        private void linkLabel3_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        private void lk_labPara_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             Frm_CheckLAB lab = new Frm_CheckLAB();
             lab.ShowDialog();
@@ -322,7 +322,7 @@ namespace DralaDex
 
         private void 手动清理背景ToolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            ClearBgHead();
+            ClearBgHand();
         }
 
         private void 自动清理设置ToolStripMenuItem_Click(object sender, EventArgs e)

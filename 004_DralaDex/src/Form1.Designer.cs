@@ -49,7 +49,7 @@ namespace DralaDex
             this.批量打印ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.打印设置ToolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem20 = new System.Windows.Forms.ToolStripSeparator();
-            this.上传此图到校园管理系统ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.批量上传图像到校园管理系统ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.批量上传日志ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.打开图像ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.从设备导入图像ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -70,7 +70,7 @@ namespace DralaDex
             this.toolStripMenuItem28 = new System.Windows.Forms.ToolStripSeparator();
             this.设置SToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.图像保存设置ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.打印设置ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.联机导入设置ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.打印设置ToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem31 = new System.Windows.Forms.ToolStripSeparator();
             this.lAB检测参数ToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
@@ -165,18 +165,18 @@ namespace DralaDex
             this.lk_color = new System.Windows.Forms.LinkLabel();
             this.lk_quxian = new System.Windows.Forms.LinkLabel();
             this.tb_Search = new System.Windows.Forms.TextBox();
-            this.buc_button3 = new DralaDex.selfCtrl.uc_button();
+            this.buc_search = new DralaDex.selfCtrl.uc_button();
             this.lk_ss = new System.Windows.Forms.LinkLabel();
-            this.buc_button1 = new DralaDex.selfCtrl.uc_button();
-            this.buc_button2 = new DralaDex.selfCtrl.uc_button();
-            this.buc_button4 = new DralaDex.selfCtrl.uc_button();
+            this.buc_crop = new DralaDex.selfCtrl.uc_button();
+            this.buc_color = new DralaDex.selfCtrl.uc_button();
+            this.buc_curve = new DralaDex.selfCtrl.uc_button();
             this.uc_tool_xz = new DralaDex.selfCtrl.uc_button();
             this.buc_backClear = new DralaDex.selfCtrl.uc_button();
             this.cb_autoBackClear = new System.Windows.Forms.CheckBox();
             this.lk_bk = new System.Windows.Forms.LinkLabel();
-            this.linkLabel2 = new System.Windows.Forms.LinkLabel();
+            this.lk_handClear = new System.Windows.Forms.LinkLabel();
             this.cb_lab = new System.Windows.Forms.CheckBox();
-            this.linkLabel3 = new System.Windows.Forms.LinkLabel();
+            this.lk_labPara = new System.Windows.Forms.LinkLabel();
             this.panel_pic = new System.Windows.Forms.Panel();
             this.uc_import = new DralaDex.selfCtrl.uc_button();
             this.lb_import = new System.Windows.Forms.Label();
@@ -192,7 +192,7 @@ namespace DralaDex
             this.buc_import = new DralaDex.selfCtrl.uc_button();
             this.lk_openPara = new System.Windows.Forms.LinkLabel();
             this.cb_default_from = new System.Windows.Forms.CheckBox();
-            this.buc_print = new DralaDex.selfCtrl.uc_button();
+            this.buc_save = new DralaDex.selfCtrl.uc_button();
             this.lk_savePara = new System.Windows.Forms.LinkLabel();
             this.lk_saveAS = new System.Windows.Forms.LinkLabel();
             this.buc_buPrint = new DralaDex.selfCtrl.uc_button();
@@ -272,7 +272,7 @@ namespace DralaDex
             this.lk_about.TabIndex = 4;
             this.lk_about.TabStop = true;
             this.lk_about.Text = "关于";
-            this.lk_about.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabel1_LinkClicked);
+            this.lk_about.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lk_about_LinkClicked);
             // 
             // ub_menu
             // 
@@ -906,22 +906,22 @@ namespace DralaDex
             this.tb_Search.Leave += new System.EventHandler(this.tb_Search_Leave);
             this.tb_Search.KeyDown += new System.Windows.Forms.KeyEventHandler(this.tb_Search_KeyDown);
             // 
-            // buc_button3
+            // buc_search
             // 
-            this.buc_button3.BackgroundImage = global::DralaDex.Properties.Resources.button_n1;
-            this.buc_button3.Backimage = global::DralaDex.Properties.Resources.button_n1;
-            this.buc_button3.Backimage_down = global::DralaDex.Properties.Resources.button_n3;
-            this.buc_button3.Backimage_enabled = global::DralaDex.Properties.Resources.button_n4;
-            this.buc_button3.Backimage_focus = global::DralaDex.Properties.Resources.button_n2;
-            this.buc_button3.ButtonText = "查找";
-            this.buc_button3.Color_enabled = System.Drawing.Color.FromArgb(178, 197, 223);
-            this.buc_button3.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.buc_button3.ForeColor = System.Drawing.Color.Black;
-            this.buc_button3.Location = new System.Drawing.Point(596, 393);
-            this.buc_button3.Name = "buc_button3";
-            this.buc_button3.Size = new System.Drawing.Size(90, 26);
-            this.buc_button3.TabIndex = 49;
-            this.buc_button3.Click += new System.EventHandler(this.buc_button3_Click);
+            this.buc_search.BackgroundImage = global::DralaDex.Properties.Resources.button_n1;
+            this.buc_search.Backimage = global::DralaDex.Properties.Resources.button_n1;
+            this.buc_search.Backimage_down = global::DralaDex.Properties.Resources.button_n3;
+            this.buc_search.Backimage_enabled = global::DralaDex.Properties.Resources.button_n4;
+            this.buc_search.Backimage_focus = global::DralaDex.Properties.Resources.button_n2;
+            this.buc_search.ButtonText = "查找";
+            this.buc_search.Color_enabled = System.Drawing.Color.FromArgb(178, 197, 223);
+            this.buc_search.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.buc_search.ForeColor = System.Drawing.Color.Black;
+            this.buc_search.Location = new System.Drawing.Point(596, 393);
+            this.buc_search.Name = "buc_search";
+            this.buc_search.Size = new System.Drawing.Size(90, 26);
+            this.buc_search.TabIndex = 49;
+            this.buc_search.Click += new System.EventHandler(this.buc_search_Click);
             // 
             // lk_ss
             // 
@@ -933,56 +933,56 @@ namespace DralaDex
             this.lk_ss.Text = "打开选图窗口»";
             this.lk_ss.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lk_ss_LinkClicked);
             // 
-            // buc_button1
+            // buc_crop
             // 
-            this.buc_button1.BackgroundImage = global::DralaDex.Properties.Resources.button_n1;
-            this.buc_button1.Backimage = global::DralaDex.Properties.Resources.button_n1;
-            this.buc_button1.Backimage_down = global::DralaDex.Properties.Resources.button_n3;
-            this.buc_button1.Backimage_enabled = global::DralaDex.Properties.Resources.button_n4;
-            this.buc_button1.Backimage_focus = global::DralaDex.Properties.Resources.button_n2;
-            this.buc_button1.ButtonText = "裁剪";
-            this.buc_button1.Color_enabled = System.Drawing.Color.FromArgb(178, 197, 223);
-            this.buc_button1.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.buc_button1.ForeColor = System.Drawing.Color.Black;
-            this.buc_button1.Location = new System.Drawing.Point(825, 10);
-            this.buc_button1.Name = "buc_button1";
-            this.buc_button1.Size = new System.Drawing.Size(90, 26);
-            this.buc_button1.TabIndex = 51;
-            this.buc_button1.Click += new System.EventHandler(this.buc_button1_Click);
+            this.buc_crop.BackgroundImage = global::DralaDex.Properties.Resources.button_n1;
+            this.buc_crop.Backimage = global::DralaDex.Properties.Resources.button_n1;
+            this.buc_crop.Backimage_down = global::DralaDex.Properties.Resources.button_n3;
+            this.buc_crop.Backimage_enabled = global::DralaDex.Properties.Resources.button_n4;
+            this.buc_crop.Backimage_focus = global::DralaDex.Properties.Resources.button_n2;
+            this.buc_crop.ButtonText = "裁剪";
+            this.buc_crop.Color_enabled = System.Drawing.Color.FromArgb(178, 197, 223);
+            this.buc_crop.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.buc_crop.ForeColor = System.Drawing.Color.Black;
+            this.buc_crop.Location = new System.Drawing.Point(825, 10);
+            this.buc_crop.Name = "buc_crop";
+            this.buc_crop.Size = new System.Drawing.Size(90, 26);
+            this.buc_crop.TabIndex = 51;
+            this.buc_crop.Click += new System.EventHandler(this.buc_crop_Click);
             // 
-            // buc_button2
+            // buc_color
             // 
-            this.buc_button2.BackgroundImage = global::DralaDex.Properties.Resources.button_n1;
-            this.buc_button2.Backimage = global::DralaDex.Properties.Resources.button_n1;
-            this.buc_button2.Backimage_down = global::DralaDex.Properties.Resources.button_n3;
-            this.buc_button2.Backimage_enabled = global::DralaDex.Properties.Resources.button_n4;
-            this.buc_button2.Backimage_focus = global::DralaDex.Properties.Resources.button_n2;
-            this.buc_button2.ButtonText = "色彩";
-            this.buc_button2.Color_enabled = System.Drawing.Color.FromArgb(178, 197, 223);
-            this.buc_button2.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.buc_button2.ForeColor = System.Drawing.Color.Black;
-            this.buc_button2.Location = new System.Drawing.Point(825, 42);
-            this.buc_button2.Name = "buc_button2";
-            this.buc_button2.Size = new System.Drawing.Size(90, 26);
-            this.buc_button2.TabIndex = 52;
-            this.buc_button2.Click += new System.EventHandler(this.buc_button2_Click);
+            this.buc_color.BackgroundImage = global::DralaDex.Properties.Resources.button_n1;
+            this.buc_color.Backimage = global::DralaDex.Properties.Resources.button_n1;
+            this.buc_color.Backimage_down = global::DralaDex.Properties.Resources.button_n3;
+            this.buc_color.Backimage_enabled = global::DralaDex.Properties.Resources.button_n4;
+            this.buc_color.Backimage_focus = global::DralaDex.Properties.Resources.button_n2;
+            this.buc_color.ButtonText = "色彩";
+            this.buc_color.Color_enabled = System.Drawing.Color.FromArgb(178, 197, 223);
+            this.buc_color.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.buc_color.ForeColor = System.Drawing.Color.Black;
+            this.buc_color.Location = new System.Drawing.Point(825, 42);
+            this.buc_color.Name = "buc_color";
+            this.buc_color.Size = new System.Drawing.Size(90, 26);
+            this.buc_color.TabIndex = 52;
+            this.buc_color.Click += new System.EventHandler(this.buc_color_Click);
             // 
-            // buc_button4
+            // buc_curve
             // 
-            this.buc_button4.BackgroundImage = global::DralaDex.Properties.Resources.button_n1;
-            this.buc_button4.Backimage = global::DralaDex.Properties.Resources.button_n1;
-            this.buc_button4.Backimage_down = global::DralaDex.Properties.Resources.button_n3;
-            this.buc_button4.Backimage_enabled = global::DralaDex.Properties.Resources.button_n4;
-            this.buc_button4.Backimage_focus = global::DralaDex.Properties.Resources.button_n2;
-            this.buc_button4.ButtonText = "曲线";
-            this.buc_button4.Color_enabled = System.Drawing.Color.FromArgb(178, 197, 223);
-            this.buc_button4.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.buc_button4.ForeColor = System.Drawing.Color.Black;
-            this.buc_button4.Location = new System.Drawing.Point(825, 74);
-            this.buc_button4.Name = "buc_button4";
-            this.buc_button4.Size = new System.Drawing.Size(90, 26);
-            this.buc_button4.TabIndex = 53;
-            this.buc_button4.Click += new System.EventHandler(this.buc_button4_Click);
+            this.buc_curve.BackgroundImage = global::DralaDex.Properties.Resources.button_n1;
+            this.buc_curve.Backimage = global::DralaDex.Properties.Resources.button_n1;
+            this.buc_curve.Backimage_down = global::DralaDex.Properties.Resources.button_n3;
+            this.buc_curve.Backimage_enabled = global::DralaDex.Properties.Resources.button_n4;
+            this.buc_curve.Backimage_focus = global::DralaDex.Properties.Resources.button_n2;
+            this.buc_curve.ButtonText = "曲线";
+            this.buc_curve.Color_enabled = System.Drawing.Color.FromArgb(178, 197, 223);
+            this.buc_curve.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.buc_curve.ForeColor = System.Drawing.Color.Black;
+            this.buc_curve.Location = new System.Drawing.Point(825, 74);
+            this.buc_curve.Name = "buc_curve";
+            this.buc_curve.Size = new System.Drawing.Size(90, 26);
+            this.buc_curve.TabIndex = 53;
+            this.buc_curve.Click += new System.EventHandler(this.buc_curve_Click);
             // 
             // uc_tool_xz
             // 
@@ -1038,15 +1038,15 @@ namespace DralaDex
             this.lk_bk.Text = "设置";
             this.lk_bk.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lk_bk_LinkClicked);
             // 
-            // linkLabel2
+            // lk_handClear
             // 
-            this.linkLabel2.AutoSize = true;
-            this.linkLabel2.Location = new System.Drawing.Point(875, 202);
-            this.linkLabel2.Name = "linkLabel2";
-            this.linkLabel2.TabIndex = 58;
-            this.linkLabel2.TabStop = true;
-            this.linkLabel2.Text = "手动清理";
-            this.linkLabel2.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabel2_LinkClicked);
+            this.lk_handClear.AutoSize = true;
+            this.lk_handClear.Location = new System.Drawing.Point(875, 202);
+            this.lk_handClear.Name = "lk_handClear";
+            this.lk_handClear.TabIndex = 58;
+            this.lk_handClear.TabStop = true;
+            this.lk_handClear.Text = "手动清理";
+            this.lk_handClear.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lk_handClear_LinkClicked);
             // 
             // cb_lab
             // 
@@ -1058,15 +1058,15 @@ namespace DralaDex
             this.cb_lab.UseVisualStyleBackColor = true;
             this.cb_lab.CheckedChanged += new System.EventHandler(this.cb_lab_CheckedChanged);
             // 
-            // linkLabel3
+            // lk_labPara
             // 
-            this.linkLabel3.AutoSize = true;
-            this.linkLabel3.Location = new System.Drawing.Point(843, 252);
-            this.linkLabel3.Name = "linkLabel3";
-            this.linkLabel3.TabIndex = 60;
-            this.linkLabel3.TabStop = true;
-            this.linkLabel3.Text = "检测参数";
-            this.linkLabel3.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabel3_LinkClicked);
+            this.lk_labPara.AutoSize = true;
+            this.lk_labPara.Location = new System.Drawing.Point(843, 252);
+            this.lk_labPara.Name = "lk_labPara";
+            this.lk_labPara.TabIndex = 60;
+            this.lk_labPara.TabStop = true;
+            this.lk_labPara.Text = "检测参数";
+            this.lk_labPara.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lk_labPara_LinkClicked);
             // 
             // panel_pic
             // 
@@ -1104,18 +1104,18 @@ namespace DralaDex
             this.panel_pic.Controls.Add(this.lk_color);
             this.panel_pic.Controls.Add(this.lk_quxian);
             this.panel_pic.Controls.Add(this.tb_Search);
-            this.panel_pic.Controls.Add(this.buc_button3);
+            this.panel_pic.Controls.Add(this.buc_search);
             this.panel_pic.Controls.Add(this.lk_ss);
-            this.panel_pic.Controls.Add(this.buc_button1);
-            this.panel_pic.Controls.Add(this.buc_button2);
-            this.panel_pic.Controls.Add(this.buc_button4);
+            this.panel_pic.Controls.Add(this.buc_crop);
+            this.panel_pic.Controls.Add(this.buc_color);
+            this.panel_pic.Controls.Add(this.buc_curve);
             this.panel_pic.Controls.Add(this.uc_tool_xz);
             this.panel_pic.Controls.Add(this.buc_backClear);
             this.panel_pic.Controls.Add(this.cb_autoBackClear);
             this.panel_pic.Controls.Add(this.lk_bk);
-            this.panel_pic.Controls.Add(this.linkLabel2);
+            this.panel_pic.Controls.Add(this.lk_handClear);
             this.panel_pic.Controls.Add(this.cb_lab);
-            this.panel_pic.Controls.Add(this.linkLabel3);
+            this.panel_pic.Controls.Add(this.lk_labPara);
             this.panel_pic.BackColor = System.Drawing.Color.FromArgb(220, 225, 232);
             this.panel_pic.Location = new System.Drawing.Point(15, 72);
             this.panel_pic.Name = "panel_pic";
@@ -1287,22 +1287,22 @@ namespace DralaDex
             this.cb_default_from.UseVisualStyleBackColor = true;
             this.cb_default_from.CheckedChanged += new System.EventHandler(this.cb_default_from_CheckedChanged);
             // 
-            // buc_print
+            // buc_save
             // 
-            this.buc_print.BackgroundImage = global::DralaDex.Properties.Resources.button1;
-            this.buc_print.Backimage = global::DralaDex.Properties.Resources.button1;
-            this.buc_print.Backimage_down = global::DralaDex.Properties.Resources.button3;
-            this.buc_print.Backimage_enabled = global::DralaDex.Properties.Resources.button4;
-            this.buc_print.Backimage_focus = global::DralaDex.Properties.Resources.button2;
-            this.buc_print.ButtonText = "保存";
-            this.buc_print.Color_enabled = System.Drawing.Color.FromArgb(178, 197, 223);
-            this.buc_print.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.buc_print.ForeColor = System.Drawing.Color.White;
-            this.buc_print.Location = new System.Drawing.Point(140, 8);
-            this.buc_print.Name = "buc_print";
-            this.buc_print.Size = new System.Drawing.Size(90, 26);
-            this.buc_print.TabIndex = 76;
-            this.buc_print.Click += new System.EventHandler(this.buc_print_Click);
+            this.buc_save.BackgroundImage = global::DralaDex.Properties.Resources.button1;
+            this.buc_save.Backimage = global::DralaDex.Properties.Resources.button1;
+            this.buc_save.Backimage_down = global::DralaDex.Properties.Resources.button3;
+            this.buc_save.Backimage_enabled = global::DralaDex.Properties.Resources.button4;
+            this.buc_save.Backimage_focus = global::DralaDex.Properties.Resources.button2;
+            this.buc_save.ButtonText = "保存";
+            this.buc_save.Color_enabled = System.Drawing.Color.FromArgb(178, 197, 223);
+            this.buc_save.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.buc_save.ForeColor = System.Drawing.Color.White;
+            this.buc_save.Location = new System.Drawing.Point(140, 8);
+            this.buc_save.Name = "buc_save";
+            this.buc_save.Size = new System.Drawing.Size(90, 26);
+            this.buc_save.TabIndex = 76;
+            this.buc_save.Click += new System.EventHandler(this.buc_save_Click);
             // 
             // lk_savePara
             // 
@@ -1374,7 +1374,7 @@ namespace DralaDex
             this.panel_ctrl.Controls.Add(this.buc_import);
             this.panel_ctrl.Controls.Add(this.lk_openPara);
             this.panel_ctrl.Controls.Add(this.cb_default_from);
-            this.panel_ctrl.Controls.Add(this.buc_print);
+            this.panel_ctrl.Controls.Add(this.buc_save);
             this.panel_ctrl.Controls.Add(this.lk_savePara);
             this.panel_ctrl.Controls.Add(this.lk_saveAS);
             this.panel_ctrl.Controls.Add(this.buc_buPrint);
@@ -1606,7 +1606,7 @@ namespace DralaDex
             this.批量打印ToolStripMenuItem,
             this.打印设置ToolStripMenuItem2,
             this.toolStripMenuItem20,
-            this.上传此图到校园管理系统ToolStripMenuItem,
+            this.批量上传图像到校园管理系统ToolStripMenuItem,
             this.批量上传日志ToolStripMenuItem});
             this.contextMenuStrip2.Name = "contextMenuStrip2";
             // 
@@ -1680,11 +1680,11 @@ namespace DralaDex
             // 
             this.toolStripMenuItem20.Name = "toolStripMenuItem20";
             // 
-            // 上传此图到校园管理系统ToolStripMenuItem
+            // 批量上传图像到校园管理系统ToolStripMenuItem
             // 
-            this.上传此图到校园管理系统ToolStripMenuItem.Name = "上传此图到校园管理系统ToolStripMenuItem";
-            this.上传此图到校园管理系统ToolStripMenuItem.Text = "批量上传图像到校园管理系统";
-            this.上传此图到校园管理系统ToolStripMenuItem.Click += new System.EventHandler(this.上传此图到校园管理系统ToolStripMenuItem_Click);
+            this.批量上传图像到校园管理系统ToolStripMenuItem.Name = "批量上传图像到校园管理系统ToolStripMenuItem";
+            this.批量上传图像到校园管理系统ToolStripMenuItem.Text = "批量上传图像到校园管理系统";
+            this.批量上传图像到校园管理系统ToolStripMenuItem.Click += new System.EventHandler(this.批量上传图像到校园管理系统ToolStripMenuItem_Click);
             // 
             // 批量上传日志ToolStripMenuItem
             // 
@@ -1817,7 +1817,7 @@ namespace DralaDex
             // 
             this.设置SToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.图像保存设置ToolStripMenuItem,
-            this.打印设置ToolStripMenuItem,
+            this.联机导入设置ToolStripMenuItem,
             this.打印设置ToolStripMenuItem1,
             this.toolStripMenuItem31,
             this.lAB检测参数ToolStripMenuItem1,
@@ -1837,11 +1837,11 @@ namespace DralaDex
             this.图像保存设置ToolStripMenuItem.Text = "图像保存设置...";
             this.图像保存设置ToolStripMenuItem.Click += new System.EventHandler(this.图像保存设置ToolStripMenuItem_Click);
             // 
-            // 打印设置ToolStripMenuItem
+            // 联机导入设置ToolStripMenuItem
             // 
-            this.打印设置ToolStripMenuItem.Name = "打印设置ToolStripMenuItem";
-            this.打印设置ToolStripMenuItem.Text = "联机/导入设置...";
-            this.打印设置ToolStripMenuItem.Click += new System.EventHandler(this.打印设置ToolStripMenuItem_Click);
+            this.联机导入设置ToolStripMenuItem.Name = "联机导入设置ToolStripMenuItem";
+            this.联机导入设置ToolStripMenuItem.Text = "联机/导入设置...";
+            this.联机导入设置ToolStripMenuItem.Click += new System.EventHandler(this.联机导入设置ToolStripMenuItem_Click);
             // 
             // 打印设置ToolStripMenuItem1
             // 

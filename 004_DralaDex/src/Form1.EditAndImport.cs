@@ -239,20 +239,20 @@ namespace DralaDex
             }
             else
             {
-                int mid = 0;
+                int selected = 0;
 
-                // The selected thumbnail is the one with a Fixed3D border. If none has it, mid
+                // The selected thumbnail is the one with a Fixed3D border. If none has it, selected
                 // stays 0 and the first slot's info is used.
                 for (int i = 0; i < PicBoxs.Length; i++)
                 {
                     if (PicBoxs[i].BorderStyle == BorderStyle.Fixed3D)//当前选中的图片
                     {
-                        mid = i;
+                        selected = i;
                         break;
                     }
                 }
                 // Column 2 of PicInfos for the selected slot is handed to the crop window.
-                Frm_CropPhoto frm = new Frm_CropPhoto(PicInfos[mid, 2].Trim());
+                Frm_CropPhoto frm = new Frm_CropPhoto(PicInfos[selected, 2].Trim());
                 if (frm.ShowDialog() == DialogResult.OK)
                 {
                     if (frm.ThePhoto != null)//对应的图片不为空
@@ -285,7 +285,7 @@ namespace DralaDex
             if (e.KeyCode == Keys.Enter)
             {
                 #region ---打印的条件判断---
-                buc_print.Focus();
+                buc_save.Focus();
                 #endregion
             }
         }
@@ -369,7 +369,7 @@ namespace DralaDex
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void buc_button1_Click(object sender, EventArgs e)
+        private void buc_crop_Click(object sender, EventArgs e)
         {
             SettCrop();
         }
@@ -384,16 +384,16 @@ namespace DralaDex
                 return;
             }
 
-            int mid = 0;
+            int selected = 0;
             for (int i = 0; i < PicBoxs.Length; i++)
             {
                 if (PicBoxs[i].BorderStyle == BorderStyle.Fixed3D)//当前选中的图片
                 {
-                    mid = i;
+                    selected = i;
                     break;
                 }
             }
-            Frm_CropPhoto frm = new Frm_CropPhoto(PicInfos[mid, 2].Trim());
+            Frm_CropPhoto frm = new Frm_CropPhoto(PicInfos[selected, 2].Trim());
             if (frm.ShowDialog() == DialogResult.OK)
             {
                 if (frm.ThePhoto != null)//对应的图片不为空
@@ -522,11 +522,11 @@ namespace DralaDex
                 return;
             }
 
-            int mid = 0;
-            // mid and mWidth are reused as the thumbnail box, 95 by 117. CImage.GetSize overwrites
+            int thumbWidth = 0;
+            // thumbWidth and thumbHeight are reused as the thumbnail box, 95 by 117. CImage.GetSize overwrites
             // them by ref with the fitted size. They are reset on every pass so that one image's
             // fitted size does not shrink the next one's box.
-            int mWidth = 95;
+            int thumbHeight = 95;
             for (int i = 0; i < Pics.Length; i++)
             {
                 if (Pics[i] != null)
@@ -535,11 +535,11 @@ namespace DralaDex
                     // calls bring it back to where it started.
                     Pics[i].RotateFlip(RotateFlipType.Rotate90FlipNone);
 
-                    mid = 95;
-                    mWidth = 117;
-                    CImage.GetSize(mid, mWidth, Pics[i].Width, Pics[i].Height, ref mid, ref mWidth);
+                    thumbWidth = 95;
+                    thumbHeight = 117;
+                    CImage.GetSize(thumbWidth, thumbHeight, Pics[i].Width, Pics[i].Height, ref thumbWidth, ref thumbHeight);
                     if (PicBoxs[i].Image != null) PicBoxs[i].Image.Dispose();
-                    PicBoxs[i].Image = Pics[i].GetThumbnailImage(mid, mWidth, new Image.GetThumbnailImageAbort(ThumbnailCallback), IntPtr.Zero);
+                    PicBoxs[i].Image = Pics[i].GetThumbnailImage(thumbWidth, thumbHeight, new Image.GetThumbnailImageAbort(ThumbnailCallback), IntPtr.Zero);
 
                     if (PicBoxs[i].BorderStyle == BorderStyle.Fixed3D)
                     {
@@ -552,12 +552,12 @@ namespace DralaDex
         }
         #endregion
 
-        private void buc_button2_Click(object sender, EventArgs e)
+        private void buc_color_Click(object sender, EventArgs e)
         {
             SettColor(false);
         }
 
-        private void buc_button3_Click(object sender, EventArgs e)
+        private void buc_search_Click(object sender, EventArgs e)
         {
             // The placeholder hint text counts as empty input.
             if (tb_Search.Text.Trim() == string.Empty || tb_Search.Text.Trim() == "输入要查找的证件号…")
@@ -604,7 +604,7 @@ namespace DralaDex
             }
         }
 
-        private void Search22()
+        private void SearchSaveFolder()
         {
             string s_searchLocation = string.Empty;
 
@@ -771,7 +771,7 @@ namespace DralaDex
             RotateFlip();
         }
 
-        private void buc_button4_Click(object sender, EventArgs e)
+        private void buc_curve_Click(object sender, EventArgs e)
         {
             SettQuxian(false);
         }
@@ -798,17 +798,17 @@ namespace DralaDex
         /// </summary>
         private void ImportData()
         {
-            Frm_import_data dat4 = new Frm_import_data();
-            if (dat4.ShowDialog() == DialogResult.OK)
+            Frm_import_data importDialog = new Frm_import_data();
+            if (importDialog.ShowDialog() == DialogResult.OK)
             {
-                string full_source = dat4.GetPath();
+                string full_source = importDialog.GetPath();
 
                 if (File.Exists(full_source))
                 {
                     string book_name = string.Empty;
 
-                    frm_import_book dat2 = new frm_import_book(full_source);
-                    if (dat2.ShowDialog() == DialogResult.OK)
+                    frm_import_book bookDialog = new frm_import_book(full_source);
+                    if (bookDialog.ShowDialog() == DialogResult.OK)
                     {
                         // Multi-person mode and the hidden import controls are set before the
                         // workbook is read. They stay set even if reading it fails below.
@@ -823,7 +823,7 @@ namespace DralaDex
 
                         try
                         {
-                            book_name = dat2.GetExcelBook();
+                            book_name = bookDialog.GetExcelBook();
 
                             //清空临时容器里的数据
                             if (dataGridView1.DataSource != null)
@@ -867,7 +867,7 @@ namespace DralaDex
                                     }
                                     else
                                     {
-                                        this.DataNameType = dat4.GetNameType();//设置临时容器的文件存放目录、命名 规则，注意屏蔽非法表达式
+                                        this.DataNameType = importDialog.GetNameType();//设置临时容器的文件存放目录、命名 规则，注意屏蔽非法表达式
                                         try
                                         {
                                             CIndexOperation IndexOperation = new CIndexOperation(CStaticObject.IndexHashtable, string.Empty);
@@ -894,16 +894,16 @@ namespace DralaDex
                                         }
                                         catch { }
 
-                                        string img_path_doing = XmlOperation.XmlReader("DefaultSavePath").Trim();
+                                        string savePath = XmlOperation.XmlReader("DefaultSavePath").Trim();
                                         // The roster is copied only when it does not already lie
                                         // under the save directory. For example, with save path
                                         // "D:\pcp", a source at "D:\pcp\data\x.xls" is not copied.
                                         // The comparison ignores case.
-                                        if (img_path_doing != string.Empty && (full_source.Length <= img_path_doing.Length || full_source.Substring(0, img_path_doing.Length).Trim().ToLower() != img_path_doing.ToLower()))
+                                        if (savePath != string.Empty && (full_source.Length <= savePath.Length || full_source.Substring(0, savePath.Length).Trim().ToLower() != savePath.ToLower()))
                                         {
-                                            if (img_path_doing.Substring(img_path_doing.Length - 1) != "\\")
+                                            if (savePath.Substring(savePath.Length - 1) != "\\")
                                             {
-                                                img_path_doing = img_path_doing + "\\";
+                                                savePath = savePath + "\\";
                                             }
 
                                             string[] str_arry = full_source.Split('\\', '/');
@@ -911,22 +911,22 @@ namespace DralaDex
                                             // The dated folder is data\Year\Month\Day without zero
                                             // padding, so the third month is written "3", not
                                             // "03".
-                                            if (!Directory.Exists(img_path_doing + "data\\" + DateTime.Now.Year + "\\" + DateTime.Now.Month + "\\" + DateTime.Now.Day))
+                                            if (!Directory.Exists(savePath + "data\\" + DateTime.Now.Year + "\\" + DateTime.Now.Month + "\\" + DateTime.Now.Day))
                                             {
-                                                Directory.CreateDirectory(img_path_doing + "data\\" + DateTime.Now.Year + "\\" + DateTime.Now.Month + "\\" + DateTime.Now.Day);
+                                                Directory.CreateDirectory(savePath + "data\\" + DateTime.Now.Year + "\\" + DateTime.Now.Month + "\\" + DateTime.Now.Day);
                                             }
 
-                                            bool cope_file = true;
+                                            bool copyFile = true;
 
                                             //在图片目录对应的位置创建完全相同的文件名
-                                            if (File.Exists(img_path_doing + "data\\" + DateTime.Now.Year + "\\" + DateTime.Now.Month + "\\" + DateTime.Now.Day + "\\" + str_arry[str_arry.Length - 1].Trim()))
+                                            if (File.Exists(savePath + "data\\" + DateTime.Now.Year + "\\" + DateTime.Now.Month + "\\" + DateTime.Now.Day + "\\" + str_arry[str_arry.Length - 1].Trim()))
                                             {
                                                 // If the existing file is the source file itself,
                                                 // the names match regardless of case and no copy is
                                                 // made, since a file cannot be copied onto itself.
-                                                if ((img_path_doing + "data\\" + DateTime.Now.Year + "\\" + DateTime.Now.Month + "\\" + DateTime.Now.Day + "\\" + str_arry[str_arry.Length - 1].Trim()).ToLower() == full_source.ToLower())
+                                                if ((savePath + "data\\" + DateTime.Now.Year + "\\" + DateTime.Now.Month + "\\" + DateTime.Now.Day + "\\" + str_arry[str_arry.Length - 1].Trim()).ToLower() == full_source.ToLower())
                                                 {
-                                                    cope_file = false;
+                                                    copyFile = false;
                                                 }
                                                 else
                                                 {
@@ -934,22 +934,22 @@ namespace DralaDex
                                                     {
                                                         // The old file is deleted first because File.Copy
                                                         // without overwrite throws when the target exists.
-                                                        File.Delete(img_path_doing + "data\\" + DateTime.Now.Year + "\\" + DateTime.Now.Month + "\\" + DateTime.Now.Day + "\\" + str_arry[str_arry.Length - 1].Trim());
+                                                        File.Delete(savePath + "data\\" + DateTime.Now.Year + "\\" + DateTime.Now.Month + "\\" + DateTime.Now.Day + "\\" + str_arry[str_arry.Length - 1].Trim());
                                                     }
                                                     else
                                                     {
-                                                        cope_file = false;
+                                                        copyFile = false;
                                                     }
                                                 }
                                             }
 
-                                            if (cope_file)
+                                            if (copyFile)
                                             {
                                                 try
                                                 {
                                                     // A failed copy is ignored. The roster stays loaded
                                                     // from its original location.
-                                                    File.Copy(full_source, img_path_doing + "data\\" + DateTime.Now.Year + "\\" + DateTime.Now.Month + "\\" + DateTime.Now.Day + "\\" + str_arry[str_arry.Length - 1].Trim());
+                                                    File.Copy(full_source, savePath + "data\\" + DateTime.Now.Year + "\\" + DateTime.Now.Month + "\\" + DateTime.Now.Day + "\\" + str_arry[str_arry.Length - 1].Trim());
                                                 }
                                                 catch { }
                                             }
@@ -963,8 +963,8 @@ namespace DralaDex
                             MessageBox.Show("分析excel文件的时候发生错误：" + err.Message);
                         }
 
-                        frm_mess dat5 = new frm_mess(this.Left + ucb_tag_data.Left - 120, this.Top + ucb_tag_data.Top + 340, "支持CVR-100U&D系列读卡器从身份证读取身份证号");
-                        dat5.Show();
+                        frm_mess cardHint = new frm_mess(this.Left + ucb_tag_data.Left - 120, this.Top + ucb_tag_data.Top + 340, "支持CVR-100U&D系列读卡器从身份证读取身份证号");
+                        cardHint.Show();
                     }
                 }
             }

@@ -21,9 +21,9 @@ namespace DralaDex
         {
             try
             {
-                string Name = CPublic.getMainColumn("name", dataGridView1);
-                string Code = CPublic.getMainColumn("code", dataGridView1);
-                if (Name != String.Empty && Code != String.Empty)
+                string nameColumn = CPublic.getMainColumn("name", dataGridView1);
+                string codeColumn = CPublic.getMainColumn("code", dataGridView1);
+                if (nameColumn != String.Empty && codeColumn != String.Empty)
                 {
                     ClearAllPic();
                     CIndexOperation IndexOp = new CIndexOperation(CStaticObject.IndexHashtable, String.Empty);
@@ -31,7 +31,7 @@ namespace DralaDex
                     dataGridView1.ClearSelection();
                     for (int i = 0; i < dataGridView1.Rows.Count; i++)
                     {
-                        string Code_v = dataGridView1.Rows[i].Cells[Code].Value.ToString().Trim();
+                        string Code_v = dataGridView1.Rows[i].Cells[codeColumn].Value.ToString().Trim();
                         string path = IndexOp.IsExist(Code_v).Trim();
                         if (path.Length > 0)
                         {
@@ -88,8 +88,8 @@ namespace DralaDex
         /// <summary>
         /// 根据当前图像，识别他的大小，和识别达标后自动调各个数值
         /// </summary>
-        /// <param name="index">调整的次数</param>
-        public void GetPicSize(int index)
+        /// <param name="attempt">调整的次数</param>
+        public void GetPicSize(int attempt)
         {
             CXmlOperation cxo = new CXmlOperation();
             bool IsLab = cb_lab.Checked;
@@ -156,7 +156,7 @@ namespace DralaDex
             if ((int)LAB[0] < LABMinMaxArray[0, 0] || (int)LAB[0] > LABMinMaxArray[0, 1])
             {
                 lb_l.ForeColor = ErrColor;
-                if (IsLab && index < 3)
+                if (IsLab && attempt < 3)
                 {
                     int noVal = 0;
                     if ((int)LAB[0] < LABMinMaxArray[0, 0])
@@ -181,7 +181,7 @@ namespace DralaDex
             if ((int)LAB[1] < LABMinMaxArray[1, 0] || (int)LAB[1] > LABMinMaxArray[1, 1])
             {
                 lb_a.ForeColor = ErrColor;
-                if (IsLab && index < 3)
+                if (IsLab && attempt < 3)
                 {
                     int noVal = 0;
                     if ((int)LAB[1] < LABMinMaxArray[1, 0])
@@ -206,7 +206,7 @@ namespace DralaDex
             if ((int)LAB[2] < LABMinMaxArray[2, 0] || (int)LAB[2] > LABMinMaxArray[2, 1])
             {
                 lb_b.ForeColor = ErrColor;
-                if (IsLab && index < 3)
+                if (IsLab && attempt < 3)
                 {
                     int noVal = 0;
                     if ((int)LAB[2] < LABMinMaxArray[2, 0])
@@ -233,9 +233,9 @@ namespace DralaDex
             lb_b.Text = Math.Round(LAB[2], 0).ToString();
             pb_MainShow.Refresh();
             tb_name.Focus();
-            if (index < 3 && SetDataIsErr)
+            if (attempt < 3 && SetDataIsErr)
             {
-                GetPicSize(index + 1);
+                GetPicSize(attempt + 1);
             }
             else
             {
@@ -267,15 +267,15 @@ namespace DralaDex
         /// 导出Excel列表
         /// </summary>
         /// <param name="type"></param>
-        private void importExcel(int type)
+        private void ExportExcel(int type)
         {
             if (dataGridView1.DataSource == null)
             {
                 MessageBox.Show("没有可以导出的数据，请先导入数据！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
-            string Name = CPublic.getMainColumn("name", dataGridView1);
-            string Code = CPublic.getMainColumn("code", dataGridView1);
+            string nameColumn = CPublic.getMainColumn("name", dataGridView1);
+            string codeColumn = CPublic.getMainColumn("code", dataGridView1);
             try
             {
                 saveFileDialog1.Filter = "Excel文件|*.xls";
@@ -298,7 +298,7 @@ namespace DralaDex
                         DataColumn dtm;
                         foreach (DataColumn dc in ((DataTable)dataGridView1.DataSource).Columns)
                         {
-                            dtm = (DataColumn)dc;
+                            dtm = dc;
                             if (!dtm.ColumnName.Trim().Equals("是否已采集") && !dtm.ColumnName.Trim().Equals("采集时间"))
                             {
                                 if (column.Length > 0)
@@ -315,7 +315,7 @@ namespace DralaDex
                             CIndexOperation index = new CIndexOperation(CStaticObject.IndexHashtable, String.Empty);
                             foreach (DataRow dr in ((DataTable)dataGridView1.DataSource).Rows)
                             {
-                                string NameValue = dr[Name].ToString().Trim(), CodeValue = dr[Code].ToString().Trim();
+                                string NameValue = dr[nameColumn].ToString().Trim(), CodeValue = dr[codeColumn].ToString().Trim();
                                 if (NameValue != String.Empty && CodeValue != String.Empty)
                                 {
 
@@ -351,7 +351,7 @@ namespace DralaDex
 
                                     foreach (DataColumn dc in dt.Columns)
                                     {
-                                        dtm = (DataColumn)dc;
+                                        dtm = dc;
                                         if (!dtm.ColumnName.Trim().Equals("是否已采集") && !dtm.ColumnName.Trim().Equals("采集时间"))
                                         {
                                             drm[dtm.ColumnName.Trim()] = dr[dtm.ColumnName.Trim()].ToString();
@@ -395,7 +395,7 @@ namespace DralaDex
         /// <param name="e"></param>
         private void 导出全部ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            importExcel(1);
+            ExportExcel(1);
         }
 
         /// <summary>
@@ -405,7 +405,7 @@ namespace DralaDex
         /// <param name="e"></param>
         private void 导出已拍照ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            importExcel(2);
+            ExportExcel(2);
         }
 
         /// <summary>
@@ -415,7 +415,7 @@ namespace DralaDex
         /// <param name="e"></param>
         private void 导出未拍照ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            importExcel(3);
+            ExportExcel(3);
         }
         /// <summary>
         /// 批量打印
@@ -628,10 +628,10 @@ namespace DralaDex
             loadpic.Value = 0;
             upload_xueuu.Value = 0;
             lb_upfile.Text = "正在准备上传";
-            buc_button1.Visible = enable;
-            buc_button2.Visible = enable;
-            buc_button3.Visible = enable;
-            buc_button4.Visible = enable;
+            buc_crop.Visible = enable;
+            buc_color.Visible = enable;
+            buc_search.Visible = enable;
+            buc_curve.Visible = enable;
             uc_tool_xz.Visible = enable;
             tb_Search.Visible = enable;
             bucCancel_up.Visible = !enable;
@@ -653,19 +653,19 @@ namespace DralaDex
         /// 上传图片，返回服务器的应答
         /// </summary>
         /// <param name="address"></param>
-        /// <param name="tnn"></param>
+        /// <param name="key"></param>
         /// <param name="fileNamePath"></param>
         /// <param name="saveName"></param>
         /// <param name="progressBar"></param>
         /// <returns></returns>
-        private string Upload_Request(string address, string tnn, string fileNamePath, string saveName, ProgressBar progressBar)
+        private string Upload_Request(string address, string key, string fileNamePath, string saveName, ProgressBar progressBar)
         {
             string msg = string.Empty;
             using (FileStream fs = new FileStream(fileNamePath, FileMode.Open, FileAccess.Read))
             {
                 BinaryReader r = new BinaryReader(fs);
                 CPublic cp = new CPublic();
-                address += "&tnl=" + cp.Encryption(fs.Length.ToString(), tnn, "0, 0, 0, 0, 0, 0, 0, 0");
+                address += "&tnl=" + cp.Encryption(fs.Length.ToString(), key, "0, 0, 0, 0, 0, 0, 0, 0");
                 
                 string boundary = "----------" + DateTime.Now.Ticks.ToString("x");
                 byte[] boundarybytes = System.Text.Encoding.UTF8.GetBytes("\r\n--" + boundary + "\r\n");
@@ -685,8 +685,7 @@ namespace DralaDex
                 sb.Append("application/octet-stream");
                 sb.Append("\r\n");
                 sb.Append("\r\n");
-                string header = sb.ToString();
-                byte[] headerbytes = System.Text.Encoding.UTF8.GetBytes(header);
+                byte[] headerbytes = System.Text.Encoding.UTF8.GetBytes(sb.ToString());
                 HttpWebRequest wr = (HttpWebRequest)WebRequest.Create(new Uri(address));
                 wr.Method = "POST";
                 wr.AllowWriteStreamBuffering = false;
@@ -781,9 +780,9 @@ namespace DralaDex
                     }
                     if (_DataUpType > 0)
                     {
-                        string Name = CPublic.getMainColumn("name", dataGridView1).Trim();
-                        string Code = CPublic.getMainColumn("code", dataGridView1).Trim();
-                        if (Name == String.Empty || Code == String.Empty)
+                        string nameColumn = CPublic.getMainColumn("name", dataGridView1).Trim();
+                        string codeColumn = CPublic.getMainColumn("code", dataGridView1).Trim();
+                        if (nameColumn == String.Empty || codeColumn == String.Empty)
                         {
                             MessageBox.Show("数据格式错误", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             return;
@@ -806,7 +805,7 @@ namespace DralaDex
                             {
                                 try
                                 {
-                                    if (dataGridView1.Rows[i].Cells[Name].Value.ToString() != String.Empty && dataGridView1.Rows[i].Cells[Code].Value.ToString() != String.Empty)
+                                    if (dataGridView1.Rows[i].Cells[nameColumn].Value.ToString() != String.Empty && dataGridView1.Rows[i].Cells[codeColumn].Value.ToString() != String.Empty)
                                     {
                                         dataGridView1.ClearSelection();
                                         dataGridView1.FirstDisplayedScrollingRowIndex = i;
@@ -847,7 +846,7 @@ namespace DralaDex
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void 上传此图到校园管理系统ToolStripMenuItem_Click(object sender, EventArgs e)
+        private void 批量上传图像到校园管理系统ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             AllUploadToAllatro();
         }

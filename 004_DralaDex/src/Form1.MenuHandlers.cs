@@ -379,7 +379,7 @@ namespace DralaDex
         /// <summary>
         /// 手动清理背景
         /// </summary>
-        private void ClearBgHead()
+        private void ClearBgHand()
         {
             if (pb_MainShow.Image == null)
             {
@@ -534,7 +534,7 @@ namespace DralaDex
             theSavePara.ShowDialog();
         }
 
-        private void 打印设置ToolStripMenuItem_Click(object sender, EventArgs e)
+        private void 联机导入设置ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Frm_ImportPara theOpenPara = new Frm_ImportPara();
             theOpenPara.ShowDialog();
@@ -608,7 +608,7 @@ namespace DralaDex
 
         private void 手动背景清理ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            ClearBgHead();
+            ClearBgHand();
         }
 
         private void 清除当前所有图像ToolStripMenuItem_Click(object sender, EventArgs e)
@@ -740,7 +740,7 @@ namespace DralaDex
             tagChange("pic");
         }
 
-        private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        private void lk_about_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             About theAbout = new About();
             theAbout.ShowDialog();

@@ -69,8 +69,8 @@ namespace DralaDex
                         //图像分辨率
                         float saveAsDpi = float.Parse(xmlOper.XmlReader("saveDpi"));
 
-                        string savePath2 = string.Empty;
-                        string savePath3 = string.Empty;
+                        string originalPath = string.Empty;
+                        string saveRoot = string.Empty;
 
                         //如果默认路径设置为空
                         if (DefaultSavePath.Trim() == string.Empty)
@@ -90,12 +90,12 @@ namespace DralaDex
                             saveAsPath += "\\";
                         }
 
-                        savePath3 = DefaultSavePath;
+                        saveRoot = DefaultSavePath;
 
                         // Year, month and day are not zero-padded, so folders come out as e.g.
                         // 2\3\4 rather than 02\03\04. DateTime.Now is read separately for each
                         // part, so a save made exactly at midnight can mix parts of two dates.
-                        savePath2 = DefaultSavePath + "原始\\" + DateTime.Now.Year + "\\" + DateTime.Now.Month + "\\" + DateTime.Now.Day + "\\";
+                        originalPath = DefaultSavePath + "原始\\" + DateTime.Now.Year + "\\" + DateTime.Now.Month + "\\" + DateTime.Now.Day + "\\";
                         DefaultSavePath = DefaultSavePath + DateTime.Now.Year + "\\" + DateTime.Now.Month + "\\" + DateTime.Now.Day + "\\";
 
                         if (!Directory.Exists(DefaultSavePath))
@@ -103,20 +103,19 @@ namespace DralaDex
                             Directory.CreateDirectory(DefaultSavePath);
                         }
 
-                        if (!Directory.Exists(savePath2))
+                        if (!Directory.Exists(originalPath))
                         {
-                            Directory.CreateDirectory(savePath2);
+                            Directory.CreateDirectory(originalPath);
                         }
 
                         // Copies the source image of the selected thumbnail into the dated "原始"
                         // folder under the code_name file name, unless it already sits at that
                         // exact path (compared case-insensitively); the slot's path is then
                         // repointed to the copy.
-                        if (File.Exists(PicInfos[NowPicBoxIndex, 2].Trim()) && PicInfos[NowPicBoxIndex, 2].Trim().ToLower() != savePath2.ToLower() + tb_code.Text.Trim().ToLower() + "_" + tb_name.Text.Trim().ToLower() + ".jpg")
+                        if (File.Exists(PicInfos[NowPicBoxIndex, 2].Trim()) && PicInfos[NowPicBoxIndex, 2].Trim().ToLower() != originalPath.ToLower() + tb_code.Text.Trim().ToLower() + "_" + tb_name.Text.Trim().ToLower() + ".jpg")
                         {
-                            string oldpic = PicInfos[NowPicBoxIndex, 2].Trim();
-                            File.Copy(oldpic, savePath2 + tb_code.Text.Trim().ToUpper() + "_" + tb_name.Text.Trim() + ".jpg", true);
-                            PicInfos[NowPicBoxIndex, 2] = savePath2 + tb_code.Text.Trim().ToUpper() + "_" + tb_name.Text.Trim() + ".jpg";
+                            File.Copy(PicInfos[NowPicBoxIndex, 2].Trim(), originalPath + tb_code.Text.Trim().ToUpper() + "_" + tb_name.Text.Trim() + ".jpg", true);
+                            PicInfos[NowPicBoxIndex, 2] = originalPath + tb_code.Text.Trim().ToUpper() + "_" + tb_name.Text.Trim() + ".jpg";
                             
                         }
 
@@ -145,15 +144,14 @@ namespace DralaDex
                             File.Delete(oldSavePath);
 
                             //删除原始图像(如果有)
-                            if (savePath3.Length < oldSavePath.Length && savePath3.ToLower() == oldSavePath.Substring(0, savePath3.Length).ToLower())
+                            if (saveRoot.Length < oldSavePath.Length && saveRoot.ToLower() == oldSavePath.Substring(0, saveRoot.Length).ToLower())
                             {
-                                int onlyCutLen = savePath3.Length;
-                                string OldFLPootPath = savePath3 + "原始\\" + oldSavePath.Substring(onlyCutLen);
+                                string oldOriginalPath = saveRoot + "原始\\" + oldSavePath.Substring(saveRoot.Length);
                                 // Skips the delete when the old original is the same file just
                                 // copied for this save, so the fresh original is not removed.
-                                if (PicInfos[NowPicBoxIndex, 2].ToLower() != OldFLPootPath.ToLower() && File.Exists(OldFLPootPath))
+                                if (PicInfos[NowPicBoxIndex, 2].ToLower() != oldOriginalPath.ToLower() && File.Exists(oldOriginalPath))
                                 {
-                                    File.Delete(OldFLPootPath);
+                                    File.Delete(oldOriginalPath);
                                 }
                             }
                         }
@@ -381,7 +379,7 @@ namespace DralaDex
                     }
 
                     //横印/竖印打印
-                    if (xmlObj.XmlReader("Landscape").ToString() == "yes")
+                    if (xmlObj.XmlReader("Landscape") == "yes")
                     {
                         PD1.DefaultPageSettings.Landscape = true;
                     }
@@ -600,19 +598,19 @@ namespace DralaDex
                 int Col = int.Parse(xmlObj.XmlReader("Col").Trim());
                 int Row = int.Parse(xmlObj.XmlReader("Row").Trim());
                 int printEveryBody = int.Parse(xmlObj.XmlReader("PrintEveryBody"));
-                int palPaper;
+                int sheetCount;
                 // Sheets = ceiling(people × copies per person ÷ (Col × Row)). For example, 7
                 // people × 2 copies on a 2×3 layout give 14 photos, so 3 sheets. A zero Col or Row
                 // throws here.
                 if (dt_list.Rows.Count * printEveryBody % (Col * Row) == 0)
                 {
-                    palPaper = dt_list.Rows.Count * printEveryBody / (Col * Row);
+                    sheetCount = dt_list.Rows.Count * printEveryBody / (Col * Row);
                 }
                 else
                 {
-                    palPaper = ((dt_list.Rows.Count * printEveryBody) / (Col * Row)) + 1;
+                    sheetCount = ((dt_list.Rows.Count * printEveryBody) / (Col * Row)) + 1;
                 }
-                if (MessageBox.Show("本次需打印 " + dt_list.Rows.Count + " 张图像，约耗用 " + palPaper + " 张纸，是否继续？", "确认打印", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+                if (MessageBox.Show("本次需打印 " + dt_list.Rows.Count + " 张图像，约耗用 " + sheetCount + " 张纸，是否继续？", "确认打印", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
                 {
                     isgo = false;
                 }
@@ -689,7 +687,7 @@ namespace DralaDex
                     }
 
                     //横印/竖印打印
-                    if (xmlObj.XmlReader("Landscape").ToString() == "yes")
+                    if (xmlObj.XmlReader("Landscape") == "yes")
                     {
                         PD1.DefaultPageSettings.Landscape = true;
                     }
@@ -730,7 +728,7 @@ namespace DralaDex
 
         #region 保存并打印
 
-        private void buc_print_Click(object sender, EventArgs e)
+        private void buc_save_Click(object sender, EventArgs e)
         {
             SaveThePhoto();
         }

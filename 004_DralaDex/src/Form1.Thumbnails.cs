@@ -47,10 +47,10 @@ namespace DralaDex
             }
             Pics[index] = photo;
 
-            int mid = 95;
-            int mWidth = 117;
-            CImage.GetSize(mid, mWidth, photo.Width, photo.Height, ref mid, ref mWidth);
-            PicBoxs[index].Image = photo.GetThumbnailImage(mid, mWidth, new Image.GetThumbnailImageAbort(ThumbnailCallback), IntPtr.Zero);
+            int thumbWidth = 95;
+            int thumbHeight = 117;
+            CImage.GetSize(thumbWidth, thumbHeight, photo.Width, photo.Height, ref thumbWidth, ref thumbHeight);
+            PicBoxs[index].Image = photo.GetThumbnailImage(thumbWidth, thumbHeight, new Image.GetThumbnailImageAbort(ThumbnailCallback), IntPtr.Zero);
 
             PicInfos[index, 0] = isData ? tb_name.Text.Trim() : string.Empty;
             PicInfos[index, 1] = isData ? tb_code.Text.Trim().ToUpper() : string.Empty;

@@ -83,7 +83,7 @@ namespace DralaDex
         private ToolStripMenuItem 保存图像ToolStripMenuItem;
         private ToolStripSeparator toolStripMenuItem20;
         private ToolStripSeparator toolStripMenuItem21;
-        private ToolStripMenuItem 上传此图到校园管理系统ToolStripMenuItem;
+        private ToolStripMenuItem 批量上传图像到校园管理系统ToolStripMenuItem;
         private ToolStripMenuItem 上传此图像到校园管理系统ToolStripMenuItem;
         private ToolStripMenuItem 批量上传日志ToolStripMenuItem;
         private ToolStripSeparator toolStripMenuItem22;
@@ -91,13 +91,13 @@ namespace DralaDex
         private CheckBox cb_default_from;
         private selfCtrl.uc_button buc_import;
         private selfCtrl.uc_button buc_backClear;
-        private selfCtrl.uc_button buc_print;
+        private selfCtrl.uc_button buc_save;
         private selfCtrl.uc_button buc_buPrint;
-        private selfCtrl.uc_button buc_button1;
+        private selfCtrl.uc_button buc_crop;
         private Label lb_upfile;
-        private selfCtrl.uc_button buc_button2;
-        private selfCtrl.uc_button buc_button4;
-        private selfCtrl.uc_button buc_button3;
+        private selfCtrl.uc_button buc_color;
+        private selfCtrl.uc_button buc_curve;
+        private selfCtrl.uc_button buc_search;
         private selfCtrl.uc_button bucCancel_up;
         private ToolTip toolTip1;
         private ProgressBar upload_xueuu;
@@ -134,7 +134,7 @@ namespace DralaDex
         private ToolStripSeparator toolStripMenuItem30;
         private ToolStripMenuItem 退出XToolStripMenuItem1;
         private ToolStripMenuItem 图像保存设置ToolStripMenuItem;
-        private ToolStripMenuItem 打印设置ToolStripMenuItem;
+        private ToolStripMenuItem 联机导入设置ToolStripMenuItem;
         private ToolStripMenuItem 打印设置ToolStripMenuItem1;
         private ToolStripSeparator toolStripMenuItem31;
         private ToolStripMenuItem lAB检测参数ToolStripMenuItem1;
@@ -182,9 +182,9 @@ namespace DralaDex
         private ToolStripMenuItem 批量打印ToolStripMenuItem3;
         private LinkLabel lk_color;
         private LinkLabel lk_quxian;
-        private LinkLabel linkLabel2;
+        private LinkLabel lk_handClear;
         private LinkLabel lk_bk;
-        private LinkLabel linkLabel3;
+        private LinkLabel lk_labPara;
         private ToolStripMenuItem 手动清理背景ToolStripMenuItem1;
         private ToolStripMenuItem 自动清理设置ToolStripMenuItem;
         private Panel panel_init_mess;
@@ -356,7 +356,7 @@ namespace DralaDex
         /// <summary>
         /// 返回照片打印流程（进度条）并修改
         /// </summary>
-        public int PhotoProfess
+        public int PhotoProgress
         {
             // The value must lie within the progress bar's Minimum and Maximum, or the ProgressBar
             // throws ArgumentOutOfRangeException.
@@ -463,8 +463,7 @@ namespace DralaDex
 
             CLog log = new CLog();
 
-            Assembly currentAssembly = Assembly.GetExecutingAssembly();
-            CStaticObject.PV = currentAssembly.GetName().Version.ToString();
+            CStaticObject.PV = Assembly.GetExecutingAssembly().GetName().Version.ToString();
 
             //清理之前的遗留文件
             if (!Directory.Exists(System.AppDomain.CurrentDomain.BaseDirectory + "temporary\\"))

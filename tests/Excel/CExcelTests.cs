@@ -10,7 +10,7 @@ namespace Tests.Excel
     {
         /// <summary>
         /// A copy of template\list.xls with the headings 姓名 and 学号 added and three people written,
-        /// as importExcel makes it.
+        /// as ExportExcel makes it.
         /// </summary>
         internal static string MakeList(CExcel excel)
         {

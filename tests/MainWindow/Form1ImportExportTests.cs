@@ -13,7 +13,7 @@ using Xunit;
 namespace Tests.MainWindow
 {
     /// <summary>
-    /// 导入数据 and 导出全部/已拍照/未拍照 through Form1's own ImportData and importExcel. Both open
+    /// 导入数据 and 导出全部/已拍照/未拍照 through Form1's own ImportData and ExportExcel. Both open
     /// dialogs that the code has no way round (the workbook and sheet dialogs, the save dialog, the
     /// closing message): a timer answers each as a user would, so nothing waits.
     /// </summary>
@@ -107,7 +107,7 @@ namespace Tests.MainWindow
         private DataTable Export(int type, string name)
         {
             _answer = Path.Combine(_dir, name);
-            Call("importExcel", type);
+            Call("ExportExcel", type);
             return new CExcel().GetXlsData(_answer, "Sheet1").Tables["Table_1"];
         }
 
