@@ -32,19 +32,19 @@ namespace DralaDex
 			base.Text = CStaticObject.Tit;
 			lb_name.Text = CStaticObject.Tit;
 			lb_banben.Text = "v" + CStaticObject.PV;
-			CXmlOperation cXmlOperation = new CXmlOperation();
-			if (!cXmlOperation.XmlReader("copyright").Trim().Equals("true"))
+			CXmlOperation xml = new CXmlOperation();
+			if (!xml.XmlReader("copyright").Trim().Equals("true"))
 			{
 				lk_co.Visible = false;
 			}
 		}
 
-		private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+		private void lk_kaka_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
 			System.Diagnostics.Process.Start("http://www.photo-master.example/?f=kaka");
 		}
 
-		private void linkLabel2_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+		private void lk_co_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
 			System.Diagnostics.Process.Start("http://www.soft-company.example/?f=kaka");
 		}
@@ -88,7 +88,7 @@ namespace DralaDex
 			lk_kaka.TabStop = true;
 			lk_kaka.Tag = "photo-master.example";
 			lk_kaka.Text = "photo-master.example";
-			lk_kaka.LinkClicked += new LinkLabelLinkClickedEventHandler(linkLabel1_LinkClicked);
+			lk_kaka.LinkClicked += new LinkLabelLinkClickedEventHandler(lk_kaka_LinkClicked);
 			lk_co.AutoSize = true;
 			lk_co.Location = new Point(171, 68);
 			lk_co.Name = "lk_co";
@@ -97,7 +97,7 @@ namespace DralaDex
 			lk_co.TabStop = true;
 			lk_co.Tag = "www.soft-company.example";
 			lk_co.Text = "示例软件技术有限公司";
-			lk_co.LinkClicked += new LinkLabelLinkClickedEventHandler(linkLabel2_LinkClicked);
+			lk_co.LinkClicked += new LinkLabelLinkClickedEventHandler(lk_co_LinkClicked);
 			lb_banben.AutoSize = true;
 			lb_banben.Location = new Point(82, 45);
 			lb_banben.Name = "lb_banben";

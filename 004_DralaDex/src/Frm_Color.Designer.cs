@@ -148,7 +148,7 @@ namespace DralaDex
             this.tbar_b.Size = new System.Drawing.Size(324, 45);
             this.tbar_b.TabIndex = 12;
             this.tbar_b.TickFrequency = 4;
-            this.tbar_b.Scroll += new System.EventHandler(this.trackBar3_Scroll);
+            this.tbar_b.Scroll += new System.EventHandler(this.tbar_b_Scroll);
             // 
             // tbar_g
             // 
@@ -159,7 +159,7 @@ namespace DralaDex
             this.tbar_g.Size = new System.Drawing.Size(324, 45);
             this.tbar_g.TabIndex = 11;
             this.tbar_g.TickFrequency = 4;
-            this.tbar_g.Scroll += new System.EventHandler(this.trackBar2_Scroll);
+            this.tbar_g.Scroll += new System.EventHandler(this.tbar_g_Scroll);
             // 
             // tbar_r
             // 
@@ -170,7 +170,7 @@ namespace DralaDex
             this.tbar_r.Size = new System.Drawing.Size(324, 45);
             this.tbar_r.TabIndex = 10;
             this.tbar_r.TickFrequency = 4;
-            this.tbar_r.Scroll += new System.EventHandler(this.trackBar1_Scroll);
+            this.tbar_r.Scroll += new System.EventHandler(this.tbar_r_Scroll);
             // 
             // label7
             // 
@@ -284,7 +284,7 @@ namespace DralaDex
             this.tbar_contrast.Name = "tbar_contrast";
             this.tbar_contrast.Size = new System.Drawing.Size(300, 45);
             this.tbar_contrast.TabIndex = 9;
-            this.tbar_contrast.Scroll += new System.EventHandler(this.trackBar4_Scroll);
+            this.tbar_contrast.Scroll += new System.EventHandler(this.tbar_contrast_Scroll);
             // 
             // label8
             // 
@@ -314,7 +314,7 @@ namespace DralaDex
             this.tbar_line.Size = new System.Drawing.Size(300, 45);
             this.tbar_line.TabIndex = 6;
             this.tbar_line.TickFrequency = 10;
-            this.tbar_line.Scroll += new System.EventHandler(this.trackBar5_Scroll);
+            this.tbar_line.Scroll += new System.EventHandler(this.tbar_line_Scroll);
             // 
             // groupBox3
             // 
@@ -383,7 +383,7 @@ namespace DralaDex
             this.tbar_v.Name = "tbar_v";
             this.tbar_v.Size = new System.Drawing.Size(211, 45);
             this.tbar_v.TabIndex = 1;
-            this.tbar_v.Scroll += new System.EventHandler(this.trackBar6_Scroll);
+            this.tbar_v.Scroll += new System.EventHandler(this.tbar_v_Scroll);
             // 
             // label10
             // 
@@ -484,8 +484,8 @@ namespace DralaDex
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
             this.Text = "色彩调整";
-            this.Load += new System.EventHandler(this.FrmPhotoColor_Load);
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmPhotoColor_FormClosing);
+            this.Load += new System.EventHandler(this.Frm_Color_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Frm_Color_FormClosing);
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.ntb_sj_b)).EndInit();

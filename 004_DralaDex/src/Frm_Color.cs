@@ -57,23 +57,23 @@ namespace DralaDex
         }
 
         //加载
-        private void FrmPhotoColor_Load(object sender, EventArgs e)
+        private void Frm_Color_Load(object sender, EventArgs e)
         {
             this.Left = (Screen.PrimaryScreen.WorkingArea.Width - this.Width) / 2 + 260;
             this.Top = (Screen.PrimaryScreen.WorkingArea.Height - this.Height) / 2 - 16;
             if (IsParam)
             {
-                CXmlOperation temp = new CXmlOperation();
+                CXmlOperation xml = new CXmlOperation();
                 // The saved values must fit each trackbar's range (for example -100..100 for
                 // colour, -250..250 for brightness); Value throws on an out-of-range or unparsable
                 // entry.
-                this.tbar_r.Value = int.Parse(temp.XmlReader("Photo_R"));
-                this.tbar_g.Value = int.Parse(temp.XmlReader("Photo_G"));
-                this.tbar_b.Value = int.Parse(temp.XmlReader("Photo_B"));
-                this.tbar_line.Value = int.Parse(temp.XmlReader("Photo_Line"));
-                this.tbar_contrast.Value = int.Parse(temp.XmlReader("Photo_Contrast"));
-                this.tbar_v.Value = int.Parse(temp.XmlReader("Photo_Ladder"));
-                this.ntb_center.Value = int.Parse(temp.XmlReader("Photo_Center"));
+                this.tbar_r.Value = int.Parse(xml.XmlReader("Photo_R"));
+                this.tbar_g.Value = int.Parse(xml.XmlReader("Photo_G"));
+                this.tbar_b.Value = int.Parse(xml.XmlReader("Photo_B"));
+                this.tbar_line.Value = int.Parse(xml.XmlReader("Photo_Line"));
+                this.tbar_contrast.Value = int.Parse(xml.XmlReader("Photo_Contrast"));
+                this.tbar_v.Value = int.Parse(xml.XmlReader("Photo_Ladder"));
+                this.ntb_center.Value = int.Parse(xml.XmlReader("Photo_Center"));
                 // Forces one preview refresh with the loaded defaults on the first tick.
                 _IsChange = true;
                 this.Text+="（初始化参数设置）";
@@ -95,7 +95,7 @@ namespace DralaDex
             this.timer1.Start();
         }
         //关闭事件
-        private void FrmPhotoColor_FormClosing(object sender, FormClosingEventArgs e)
+        private void Frm_Color_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Clearing the flag and stopping the timer keeps a pending tick from rebuilding the
             // parent's preview after the dialog closes.
@@ -137,37 +137,37 @@ namespace DralaDex
             } 
         }
         
-        private void trackBar1_Scroll(object sender, EventArgs e)
+        private void tbar_r_Scroll(object sender, EventArgs e)
         {
             this.ntb_sj_r.Value = tbar_r.Value;
             _IsChange = true;
         }
 
-        private void trackBar2_Scroll(object sender, EventArgs e)
+        private void tbar_g_Scroll(object sender, EventArgs e)
         {
             this.ntb_sj_g.Value = tbar_g.Value;
             _IsChange = true;
         }
 
-        private void trackBar3_Scroll(object sender, EventArgs e)
+        private void tbar_b_Scroll(object sender, EventArgs e)
         {
             this.ntb_sj_b.Value = tbar_b.Value;
             _IsChange = true;
         }
 
-        private void trackBar6_Scroll(object sender, EventArgs e)
+        private void tbar_v_Scroll(object sender, EventArgs e)
         {
             this.ntb_v.Value = tbar_v.Value;
             _IsChange = true;
         }
 
-        private void trackBar5_Scroll(object sender, EventArgs e)
+        private void tbar_line_Scroll(object sender, EventArgs e)
         {
             this.ntb_line.Value = tbar_line.Value;
             _IsChange = true;
         }
 
-        private void trackBar4_Scroll(object sender, EventArgs e)
+        private void tbar_contrast_Scroll(object sender, EventArgs e)
         {
             this.ntb_contrast.Value = tbar_contrast.Value;
             _IsChange = true;
@@ -184,14 +184,14 @@ namespace DralaDex
             // apply them to all images.
             if (IsParam || cb_accAll.Checked)
             {
-                CXmlOperation temp = new CXmlOperation();
-                temp.XmlWriter("Photo_R", tbar_r.Value.ToString());
-                temp.XmlWriter("Photo_G", tbar_g.Value.ToString());
-                temp.XmlWriter("Photo_B", tbar_b.Value.ToString());
-                temp.XmlWriter("Photo_Line", tbar_line.Value.ToString());
-                temp.XmlWriter("Photo_Contrast", tbar_contrast.Value.ToString());
-                temp.XmlWriter("Photo_Ladder", tbar_v.Value.ToString());
-                temp.XmlWriter("Photo_Center", ntb_center.Value.ToString());
+                CXmlOperation xml = new CXmlOperation();
+                xml.XmlWriter("Photo_R", tbar_r.Value.ToString());
+                xml.XmlWriter("Photo_G", tbar_g.Value.ToString());
+                xml.XmlWriter("Photo_B", tbar_b.Value.ToString());
+                xml.XmlWriter("Photo_Line", tbar_line.Value.ToString());
+                xml.XmlWriter("Photo_Contrast", tbar_contrast.Value.ToString());
+                xml.XmlWriter("Photo_Ladder", tbar_v.Value.ToString());
+                xml.XmlWriter("Photo_Center", ntb_center.Value.ToString());
                 MessageBox.Show("已将当前参数保存到初始化参数中", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
 

@@ -80,8 +80,8 @@ namespace DralaDex
                     }
                     else
                     {
-                        double boxRatio = (double)pb_MainShow.Height / (double)pb_MainShow.Width;
-                        double imgRatio = (double)img.Height / (double)img.Width;
+                        double boxRatio = (double)pb_MainShow.Height / pb_MainShow.Width;
+                        double imgRatio = (double)img.Height / img.Width;
                         // The three ratio branches letterbox the image: the wider one fills the
                         // width, the taller one fills the height.
                         if (boxRatio > imgRatio)
@@ -436,7 +436,7 @@ namespace DralaDex
             }
             int rectHeight = NowRect[3] - NowRect[1];
             // Keeps the slider in step with the frame height as a percentage of the box height.
-            trackBar1.Value = (int)((double)rectHeight / (double)pb_MainShow.Height * 100d);
+            trackBar1.Value = (int)((double)rectHeight / pb_MainShow.Height * 100d);
         }
 
         private void Frm_CropPhoto_KeyDown(object sender, KeyEventArgs e)
@@ -511,7 +511,7 @@ namespace DralaDex
             else
             {
                 int rectHeight = NowRect[3] - NowRect[1];
-                trackBar1.Value = (int)((double)rectHeight / (double)pb_MainShow.Height * 100d);
+                trackBar1.Value = (int)((double)rectHeight / pb_MainShow.Height * 100d);
             }
         }
 
@@ -569,8 +569,8 @@ namespace DralaDex
                     // 4.75 - 1335 ≈ 0.
                     if (source.Width > pb_MainShow.Width || source.Height > pb_MainShow.Height)
                     {
-                        double boxRatio = (double)pb_MainShow.Height / (double)pb_MainShow.Width;
-                        double imgRatio = (double)source.Height / (double)source.Width;
+                        double boxRatio = (double)pb_MainShow.Height / pb_MainShow.Width;
+                        double imgRatio = (double)source.Height / source.Width;
                         if (boxRatio > imgRatio)
                         {
                             // maxX and maxY describe the letterboxed canvas at source scale, and
@@ -590,8 +590,8 @@ namespace DralaDex
                             maxY = source.Height;
                             offsetX = (maxX - source.Width) / 2;
                         }
-                        scaleX = (double)maxX / (double)pb_MainShow.Width;
-                        scaleY = (double)maxY / (double)pb_MainShow.Height;
+                        scaleX = (double)maxX / pb_MainShow.Width;
+                        scaleY = (double)maxY / pb_MainShow.Height;
                     }
                     else
                     {
@@ -638,7 +638,7 @@ namespace DralaDex
                         // output is 440x550. Smaller crops keep their size.
                         if (outWidth > 550 || outHeight > 550)
                         {
-                            double ratio = (double)outHeight / (double)outWidth;
+                            double ratio = (double)outHeight / outWidth;
                             if (1d > ratio)
                             {
                                 outWidth = 550;

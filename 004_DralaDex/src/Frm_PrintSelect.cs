@@ -25,23 +25,23 @@ namespace DralaDex
                 // Unanchored pattern: any name containing a digit passes, so "2019a" or "x1" also
                 // count as folders.
                 Regex r = new Regex(@"\d{1,4}");
-                string[] didrs = Directory.GetDirectories(path);
+                string[] dirs = Directory.GetDirectories(path);
 
-                foreach (string s in didrs)
+                foreach (string s in dirs)
                 {
-                    string[] ss = s.Split('\\', '/');
-                    string sss = ss[ss.Length - 1].Trim();
+                    string[] parts = s.Split('\\', '/');
+                    string name = parts[parts.Length - 1].Trim();
                     // A path ending in a backslash leaves an empty last segment; the segment
                     // before it is used instead.
-                    if (sss == string.Empty && ss.Length >= 2)
+                    if (name == string.Empty && parts.Length >= 2)
                     {
-                        sss = ss[ss.Length - 2].Trim();
+                        name = parts[parts.Length - 2].Trim();
                     }
-                    if (sss != string.Empty)
+                    if (name != string.Empty)
                     {
-                        if (r.Match(sss).Success)
+                        if (r.Match(name).Success)
                         {
-                            list.Add(sss);
+                            list.Add(name);
                         }
                         
                     }
@@ -210,10 +210,10 @@ namespace DralaDex
                 int y = 10;
                 foreach (string s in files)
                 {
-                    string[] ss = s.Split('.');
+                    string[] parts = s.Split('.');
                     // Only the text after the last dot is compared, case-insensitively, so "a.JPG"
                     // matches and ".jpeg" does not.
-                    if (ss[ss.Length - 1].Trim().ToLower() == "jpg")
+                    if (parts[parts.Length - 1].Trim().ToLower() == "jpg")
                     {
                         // The control receives the shared Dict_selectImg, so ticking a photo
                         // changes the selection that is counted and returned to the caller.

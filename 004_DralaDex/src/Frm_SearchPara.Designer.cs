@@ -21,7 +21,7 @@ namespace DralaDex
             this.rb_createIndex = new System.Windows.Forms.RadioButton();
             this.tb_manCode = new System.Windows.Forms.TextBox();
             this.uc_button1 = new DralaDex.selfCtrl.uc_button();
-            this.tb_SearchDialog = new System.Windows.Forms.TextBox();
+            this.tb_SearchPath = new System.Windows.Forms.TextBox();
             this.folderBrowserDialog1 = new System.Windows.Forms.FolderBrowserDialog();
             this.uc_cancel = new DralaDex.selfCtrl.uc_button();
             this.uc_ok = new DralaDex.selfCtrl.uc_button();
@@ -76,12 +76,12 @@ namespace DralaDex
             this.uc_button1.TabIndex = 49;
             this.uc_button1.Click += new System.EventHandler(this.uc_button1_Click);
             // 
-            // tb_SearchDialog
+            // tb_SearchPath
             // 
-            this.tb_SearchDialog.Location = new System.Drawing.Point(80, 12);
-            this.tb_SearchDialog.Name = "tb_SearchDialog";
-            this.tb_SearchDialog.Size = new System.Drawing.Size(260, 21);
-            this.tb_SearchDialog.TabIndex = 1;
+            this.tb_SearchPath.Location = new System.Drawing.Point(80, 12);
+            this.tb_SearchPath.Name = "tb_SearchPath";
+            this.tb_SearchPath.Size = new System.Drawing.Size(260, 21);
+            this.tb_SearchPath.TabIndex = 1;
             // 
             // uc_cancel
             // 
@@ -145,7 +145,7 @@ namespace DralaDex
             this.Controls.Add(this.tb_manCode);
             this.Controls.Add(this.uc_button1);
             this.Controls.Add(this.label2);
-            this.Controls.Add(this.tb_SearchDialog);
+            this.Controls.Add(this.tb_SearchPath);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.uc_cancel);
             this.Controls.Add(this.uc_ok);
@@ -170,7 +170,7 @@ namespace DralaDex
         private System.Windows.Forms.RadioButton rb_auto;
         private System.Windows.Forms.RadioButton rb_createIndex;
         private System.Windows.Forms.TextBox tb_manCode;
-        private System.Windows.Forms.TextBox tb_SearchDialog;
+        private System.Windows.Forms.TextBox tb_SearchPath;
         private System.Windows.Forms.FolderBrowserDialog folderBrowserDialog1;
         private DralaDex.selfCtrl.uc_button uc_button1;
         private DralaDex.selfCtrl.uc_button uc_cancel;

@@ -12,11 +12,11 @@ namespace DralaDex
 
 
         #region 外部属性
-        public string SearchDialog
+        public string SearchPath
         {
             get
             {
-                return this.tb_SearchDialog.Text.Trim();
+                return this.tb_SearchPath.Text.Trim();
             }
         }
 
@@ -43,7 +43,7 @@ namespace DralaDex
         private void Frm_SearchPara_Load(object sender, EventArgs e)
         {
             CXmlOperation xml = new CXmlOperation();
-            this.tb_SearchDialog.Text = xml.XmlReader("DefaultSearchPath").Trim();
+            this.tb_SearchPath.Text = xml.XmlReader("DefaultSearchPath").Trim();
             this.tb_manCode.Focus();
         }
 
@@ -51,7 +51,7 @@ namespace DralaDex
         {
             if (folderBrowserDialog1.ShowDialog() == DialogResult.OK)
             {
-                this.tb_SearchDialog.Text = folderBrowserDialog1.SelectedPath.Trim();
+                this.tb_SearchPath.Text = folderBrowserDialog1.SelectedPath.Trim();
             }
         }
 
@@ -59,10 +59,10 @@ namespace DralaDex
         {
             // Whitespace-only input counts as empty. The folder is checked first, so only one
             // prompt shows at a time.
-            if (this.tb_SearchDialog.Text.Trim() == "")
+            if (this.tb_SearchPath.Text.Trim() == "")
             {
                 MessageBox.Show("请选择需要查询的目录文件", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                tb_SearchDialog.Focus();
+                tb_SearchPath.Focus();
                 return;
             }
             else if (this.tb_manCode.Text.Trim() == "")
@@ -77,7 +77,7 @@ namespace DralaDex
                 CXmlOperation xml = new CXmlOperation();
                 // The folder is saved as the default before closing, so the next Load prefills it.
                 // If saving fails, the dialog stays open.
-                if (xml.XmlWriter("DefaultSearchPath", this.tb_SearchDialog.Text.Trim()))
+                if (xml.XmlWriter("DefaultSearchPath", this.tb_SearchPath.Text.Trim()))
                 {
                     // Setting DialogResult on a modal form closes it, and only a successful save
                     // reaches here.

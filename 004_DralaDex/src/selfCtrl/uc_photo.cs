@@ -38,8 +38,7 @@ namespace DralaDex.selfCtrl
             tempArr = imgName.Split('.');
             if (tempArr.Length == 2 && tempArr[tempArr.Length - 1].Trim().ToLower() == "jpg")
             {
-                string namestr = tempArr[0];
-                tempArr = namestr.Split('_');
+                tempArr = tempArr[0].Split('_');
                 if (tempArr.Length == 2 && tempArr[1].Trim() != string.Empty)
                 {
                     lb_txt.Text = tempArr[1].Trim();//将文件名的后缀前显示中文名称
@@ -51,11 +50,11 @@ namespace DralaDex.selfCtrl
                         {
                             // These start at the tile's photo area, 95x117, and stay there if GetSize
                             // leaves them unchanged.
-                            int orign_width = 95;
-                            int orign_height = 117;
+                            int thumbWidth = 95;
+                            int thumbHeight = 117;
 
-                            CImage.GetSize(95, 117, image.Width, image.Height, ref orign_width, ref orign_height);
-                            pb_photo.Image = image.GetThumbnailImage(orign_width, orign_height, new Image.GetThumbnailImageAbort(ThumbnailCallback), new IntPtr());
+                            CImage.GetSize(95, 117, image.Width, image.Height, ref thumbWidth, ref thumbHeight);
+                            pb_photo.Image = image.GetThumbnailImage(thumbWidth, thumbHeight, new Image.GetThumbnailImageAbort(ThumbnailCallback), IntPtr.Zero);
                         }
                     }
                     finally

@@ -27,11 +27,11 @@ namespace DralaDex.frm.print
             // Added first so it sits at index 0, the entry Load selects and getPrintConfigSelect
             // maps to an empty string.
             lb_config.Items.Add("默认打印");
-            DirectoryInfo dyinfo = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory + "plug\\print");
+            DirectoryInfo dirInfo = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory + "plug\\print");
             // A missing or empty folder leaves only the default entry.
-            if (dyinfo.Exists && dyinfo.GetFiles().Length > 0)
+            if (dirInfo.Exists && dirInfo.GetFiles().Length > 0)
             {
-                foreach (FileInfo file in dyinfo.GetFiles())
+                foreach (FileInfo file in dirInfo.GetFiles())
                 {
                     // Only the bare file name is listed and later returned, not its path.
                     lb_config.Items.Add(file.Name);
