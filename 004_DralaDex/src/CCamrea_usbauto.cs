@@ -57,8 +57,8 @@ namespace DralaDex
         const int WM_CAP_SET_SCALE = WM_CAP_START + 53;
         const int WM_CAP_GET_STATUS = WM_CAP_START + 54;
         const int WM_CAP_SET_SCROLL = WM_CAP_START + 55;
-        const int WM_CAP_GRAB_FRame = WM_CAP_START + 60;
-        const int WM_CAP_GRAB_FRame_NOSTOP = WM_CAP_START + 61;
+        const int WM_CAP_GRAB_FRAME = WM_CAP_START + 60;
+        const int WM_CAP_GRAB_FRAME_NOSTOP = WM_CAP_START + 61;
         const int WM_CAP_SEQUENCE = WM_CAP_START + 62;
         const int WM_CAP_SEQUENCE_NOFILE = WM_CAP_START + 63;
         const int WM_CAP_SET_SEQUENCE_SETUP = WM_CAP_START + 64;
@@ -67,9 +67,9 @@ namespace DralaDex
         const int WM_CAP_GET_MCI_DEVICE = WM_CAP_START + 67;
         const int WM_CAP_STOP = WM_CAP_START + 68;
         const int WM_CAP_ABORT = WM_CAP_START + 69;
-        const int WM_CAP_SINGLE_FRame_OPEN = WM_CAP_START + 70;
-        const int WM_CAP_SINGLE_FRame_CLOSE = WM_CAP_START + 71;
-        const int WM_CAP_SINGLE_FRame = WM_CAP_START + 72;
+        const int WM_CAP_SINGLE_FRAME_OPEN = WM_CAP_START + 70;
+        const int WM_CAP_SINGLE_FRAME_CLOSE = WM_CAP_START + 71;
+        const int WM_CAP_SINGLE_FRAME = WM_CAP_START + 72;
         const int WM_CAP_PAL_OPEN = WM_CAP_START + 80;
         const int WM_CAP_PAL_SAVE = WM_CAP_START + 81;
         const int WM_CAP_PAL_PASTE = WM_CAP_START + 82;
@@ -93,15 +93,11 @@ namespace DralaDex
         private int mHeight;
         private int mLeft;
         private int mTop;
-        /// <summary>
-        /// The DLL name carries a trailing space; keep it consistent with the other imports if it
-        /// is touched.
-        /// </summary>
-        [DllImport("avicap32.dll ")]
+        [DllImport("avicap32.dll")]
         static extern IntPtr capCreateCaptureWindowA
             (byte[] lpszWindowName, int dwStyle, int x, int y, int nWidth, int nHeight, IntPtr hWndParent, int nID);
 
-        [DllImport("avicap32.dll ")]
+        [DllImport("avicap32.dll")]
         private static extern Int32 capGetVideoFormat(IntPtr hWnd, IntPtr psVideoFormat, Int32 wSize);
 
         [DllImport("User32.dll")]
@@ -148,10 +144,8 @@ namespace DralaDex
             }
             else
             {
-                // lpszVer is not passed anywhere; lpszName is an all-zero buffer used as the
-                // window title.
+                // lpszName is an all-zero buffer used as the window title.
                 byte[] lpszName = new byte[100];
-                byte[] lpszVer = new byte[100];
                 hWndC = capCreateCaptureWindowA(lpszName, WS_VISIBLE | WS_CHILD,mLeft, mTop, mWidth,mHeight, mControlPtr, 0);
 
                 //鉴别IntPtr类型的对象是否包含有效的句柄   

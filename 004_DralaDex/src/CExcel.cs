@@ -79,10 +79,10 @@ namespace DralaDex
                 if (tableName.Trim() == "")
                 {
                     // Column 2 of the schema table holds the table name.
-                    System.Data.DataTable schenma = conn.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, new object[] { null, null, null, "TABLE" });
-                    if (schenma != null && schenma.Rows.Count > 0)
+                    System.Data.DataTable schema = conn.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, new object[] { null, null, null, "TABLE" });
+                    if (schema != null && schema.Rows.Count > 0)
                     {
-                        tableName = schenma.Rows[0][2].ToString().Trim();
+                        tableName = schema.Rows[0][2].ToString().Trim();
                     }
                 }
                 else

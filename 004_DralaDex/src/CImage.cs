@@ -32,8 +32,8 @@ namespace DralaDex
             }
             else
             {
-                double imgRatio = (double)height / (double)width;//高度/宽度=Y/X;要生成的图片比例 '原图Ratio
-                double twoRatio = (double)img.Height / (double)img.Width;//高度/宽度=Y/X;原图比例
+                double targetRatio = (double)height / width;//高度/宽度=Y/X;要生成的图片比例 '原图Ratio
+                double srcRatio = (double)img.Height / img.Width;//高度/宽度=Y/X;原图比例
 
                 int sourceX = 0;
                 int sourceY = 0;
@@ -42,19 +42,19 @@ namespace DralaDex
 
                 // Target is taller than the source, so the width is cropped and centered. Example:
                 // 640x480 source to 300x400 target, ratio 1.333, crop width 360 at x 140.
-                if (imgRatio > twoRatio)
+                if (targetRatio > srcRatio)
                 {
                     sourceHeight = img.Height;
-                    sourceWidth = (int)(sourceHeight / imgRatio);
+                    sourceWidth = (int)(sourceHeight / targetRatio);
                     sourceX = (img.Width - sourceWidth) / 2;
                     sourceY = 0;
                 }
                 // Target is wider than the source, so the height is cropped from the top rather
                 // than centered.
-                if (imgRatio < twoRatio)
+                if (targetRatio < srcRatio)
                 {
                     sourceWidth = img.Width;
-                    sourceHeight = (int)(sourceWidth * imgRatio);
+                    sourceHeight = (int)(sourceWidth * targetRatio);
                     sourceX = 0;
                     sourceY = 0;
                 }
@@ -119,17 +119,17 @@ namespace DralaDex
         /// </summary>
         public static void GetSize(int tWidth, int tHeight, int picWidth, int picHeight, ref int nWidth, ref int nHeight)
         {
-            double twoRatio = (double)tHeight / (double)tWidth;
-            double pichRatio = (double)picHeight / (double)picWidth;
+            double boxRatio = (double)tHeight / tWidth;
+            double picRatio = (double)picHeight / picWidth;
             nWidth = tWidth;
             nHeight = tHeight;
-            if (twoRatio > pichRatio)
+            if (boxRatio > picRatio)
             {
-                nHeight = (int)(tWidth * pichRatio);
+                nHeight = (int)(tWidth * picRatio);
             }
-            if (twoRatio < pichRatio)
+            if (boxRatio < picRatio)
             {
-                nWidth = (int)(tHeight / pichRatio);
+                nWidth = (int)(tHeight / picRatio);
             }
         }
     }

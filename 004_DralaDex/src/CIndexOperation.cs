@@ -41,45 +41,44 @@ namespace DralaDex
         private int scanDirs(string dir)
         {
             int nSum = 0;
-            string[] myMember = Directory.GetDirectories(dir);
-            for (int i = 0; i < myMember.Length; i++)
+            string[] subDirs = Directory.GetDirectories(dir);
+            for (int i = 0; i < subDirs.Length; i++)
             {
-                nSum = nSum + scanDirs(myMember[i].Trim());
+                nSum = nSum + scanDirs(subDirs[i].Trim());
             }
-            string[] getFiles = Directory.GetFiles(dir);
-            for (int k = 0; k < getFiles.Length; k++)
+            string[] files = Directory.GetFiles(dir);
+            for (int k = 0; k < files.Length; k++)
             {
-                string path = getFiles[k];
+                string path = files[k];
                 string[] pathArr = path.Split('\\', '/');
-                string strFList = pathArr[pathArr.Length - 1];
-                pathArr = strFList.Split('.');
+                string fileName = pathArr[pathArr.Length - 1];
+                pathArr = fileName.Split('.');
                 // Only names with exactly one dot are indexed, so "a.b.jpg" is skipped.
                 if (pathArr.Length == 2)
                 {
-                    string[] strArr = pathArr;
                     string key = string.Empty;
-                    if (strArr[strArr.Length - 1].ToLower().Equals("jpg"))
+                    if (pathArr[pathArr.Length - 1].ToLower().Equals("jpg"))
                     {
                         // A jpg is indexed only when named "key_suffix.jpg"; e.g. "ab12_1.jpg"
                         // gets key "AB12".
-                        string[] newStrArr = strArr[0].Split('_');
+                        string[] newStrArr = pathArr[0].Split('_');
                         if (newStrArr.Length == 2)
                         {
                             key = newStrArr[0].Trim().ToUpper();
                         }
                     }
-                    else if (strArr[strArr.Length - 1].ToLower().Equals("id"))
+                    else if (pathArr[pathArr.Length - 1].ToLower().Equals("id"))
                     {
                         // ".id" files get an "ID" prefix so they do not collide with jpg keys,
                         // e.g. "x9.id" gives "IDX9".
-                        key = ("ID" + strArr[0].Trim().ToUpper());
+                        key = "ID" + pathArr[0].Trim().ToUpper();
                     }
                     if (key.Length > 0)
                     {
                         try
                         {
                             CIndexID indexID = new CIndexID(key);
-                            CIndex index = new CIndex(indexID, getFiles[k].Trim());
+                            CIndex index = new CIndex(indexID, files[k].Trim());
                             // A duplicate key throws and is swallowed, so the first file found
                             // keeps the entry.
                             IndexHashTable.Add(indexID, index);

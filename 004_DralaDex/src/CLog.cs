@@ -55,7 +55,6 @@ namespace DralaDex
         /// </summary>
         public bool WriteLog(string path, string logTxt, Encoding encoding)
         {
-            bool bl = true;
             StreamWriter sw = null;
             try
             {

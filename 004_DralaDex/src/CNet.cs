@@ -52,8 +52,7 @@ namespace DralaDex
                     string[] h_vals = response.Headers.GetValues(i);
                     for (int x = 0; x < h_vals.Length; x++)
                     {
-                        string r_data = h_vals[x];
-                        System.Text.RegularExpressions.Match m = r.Match(HttpUtility.UrlDecode(r_data));
+                        System.Text.RegularExpressions.Match m = r.Match(HttpUtility.UrlDecode(h_vals[x]));
                         if (m.Success)
                         {
                             down_name = m.Value.Replace("attachment;filename=", "").Trim().Replace(quot, "");

@@ -15,10 +15,10 @@ namespace DralaDex
         object lock_num = null;
 
 
-        public CPhotoBlack(ArrayList[] points, ArrayList[] point_x, Bitmap bitmap, int[] num, object lock_num)
+        public CPhotoBlack(ArrayList[] points, ArrayList[] points_x, Bitmap bitmap, int[] num, object lock_num)
         {
             this.points = points;
-            this.points_x = point_x;
+            this.points_x = points_x;
             this.bitmap = bitmap;
             this.num = num;
             this.lock_num = lock_num;

@@ -33,15 +33,15 @@ namespace DralaDex.common
                 DESCryptoServiceProvider provider = new DESCryptoServiceProvider();
                 byte[] des_text = System.Text.Encoding.UTF8.GetBytes(message.Trim());
                 MemoryStream stream = new MemoryStream();
-                CryptoStream stream2 = new CryptoStream(stream, provider.CreateEncryptor(key_new, iv), CryptoStreamMode.Write);
-                stream2.Write(des_text, 0, des_text.Length);
-                stream2.FlushFinalBlock();
-                stream2.Close();
+                CryptoStream cryptoStream = new CryptoStream(stream, provider.CreateEncryptor(key_new, iv), CryptoStreamMode.Write);
+                cryptoStream.Write(des_text, 0, des_text.Length);
+                cryptoStream.FlushFinalBlock();
+                cryptoStream.Close();
                 return Convert.ToBase64String(stream.ToArray());
             }
             catch (Exception exception)
             {
-                return exception.Message.ToString();
+                return exception.Message;
             }
         }
 
@@ -71,11 +71,10 @@ namespace DralaDex.common
                 DESCryptoServiceProvider provider = new DESCryptoServiceProvider();
                 byte[] des_text = Convert.FromBase64String(message.Trim());
                 MemoryStream stream = new MemoryStream();
-                CryptoStream stream2 = new CryptoStream(stream, provider.CreateDecryptor(key_new, iv), CryptoStreamMode.Write);
-                stream2.Write(des_text, 0, des_text.Length);
-                stream2.FlushFinalBlock();
-                Encoding encoding = Encoding.UTF8;
-                return encoding.GetString(stream.ToArray());
+                CryptoStream cryptoStream = new CryptoStream(stream, provider.CreateDecryptor(key_new, iv), CryptoStreamMode.Write);
+                cryptoStream.Write(des_text, 0, des_text.Length);
+                cryptoStream.FlushFinalBlock();
+                return Encoding.UTF8.GetString(stream.ToArray());
             }
             catch
             {

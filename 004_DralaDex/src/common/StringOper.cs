@@ -9,17 +9,17 @@ namespace DralaDex.common
         /// <summary>
         /// XML无效字符(　\x00-\x08, \x0B-\x0C, \x0E-\x1F)
         /// </summary>
-        public static Regex R_XmlDoopChar = new Regex(@"[\x00-\x08]|[\x0B-\x0C]|[\x0E-\x1F]", RegexOptions.Compiled);
+        public static Regex R_XmlInvalidChar = new Regex(@"[\x00-\x08]|[\x0B-\x0C]|[\x0E-\x1F]", RegexOptions.Compiled);
 
 
-        public string GetXmlString(string context, bool isRemoveDoopChar)
+        public string GetXmlString(string context, bool isRemoveInvalidChar)
         {
 
             if (context.Length > 0)
             {
-                if (isRemoveDoopChar)
+                if (isRemoveInvalidChar)
                 {
-                    return HttpUtility.HtmlEncode(RemoveDoopChar(context));
+                    return HttpUtility.HtmlEncode(RemoveInvalidChar(context));
                 }
                 else
                 {
@@ -38,11 +38,11 @@ namespace DralaDex.common
         /// </summary>
         /// <param name="context"></param>
         /// <returns></returns>
-        public string RemoveDoopChar(string context)
+        public string RemoveInvalidChar(string context)
         {
             if (context != string.Empty)
             {
-                context = R_XmlDoopChar.Replace(context, string.Empty).Trim();
+                context = R_XmlInvalidChar.Replace(context, string.Empty).Trim();
             }
             return context;
         }
