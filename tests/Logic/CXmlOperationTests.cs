@@ -11,7 +11,7 @@ namespace Tests.Logic
         [Fact]
         public void XmlReaderWriterInsert_WorkOnTheSysConfigBesideTheProgram()
         {
-            // The tests' copy of 004_DralaDex/sys.config; it is put back as it was.
+            // The tests' copy of DralaDex/sys.config; it is put back as it was.
             string path = AppDomain.CurrentDomain.BaseDirectory + "sys.config";
             string orig = File.ReadAllText(path);
             try
