@@ -31,7 +31,7 @@ namespace DralaDex.selfCtrl
 
         private void uc_close_Click(object sender, EventArgs e)
         {
-            // The close button opens the purchase dialog modally rather than hiding the banner.
+            // The close button opens frm_trade modally rather than hiding the banner.
             frm_trade f = new frm_trade(true);
             f.ShowDialog();
             f.Dispose();
